@@ -1,0 +1,39 @@
+using GlobaleDefinitionen;
+
+namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
+{
+	public class EigenschaftsPrueferEbayPlus : EigenschaftsPrueferBasis
+	{
+		#region Methods
+
+		/// <summary>
+		/// Either attribute record missing means no change is reported for this field.
+		/// </summary>
+		protected override bool _HatSichEigenschaftGeaendert(Artikeldaten artikel, Agru agru, Aaus aaus, Attr attr)
+		{
+			if (artikel.Attribute == null || attr == null)
+			{
+				return false;
+			}
+
+			return artikel.Attribute.attr_ebay_plus != attr.attr_ebay_plus;
+		}
+
+		protected override Aenderung _ErzeugeAenderungFuer(Artikeldaten artikel, Agru agru, Aaus aaus, Attr attr)
+		{
+			return new Aenderung
+			{
+				Attribut = new USatz
+				{
+					Feldname = "attr_ebay_plus",
+					AlterWert = attr.attr_ebay_plus,
+					NeuerWert = artikel.Attribute.attr_ebay_plus,
+					IstAgruFeld = false,
+					IstNumerisch = true
+				}
+			};
+		}
+
+		#endregion
+	}
+}

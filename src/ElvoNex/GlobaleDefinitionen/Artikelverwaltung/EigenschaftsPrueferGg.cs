@@ -1,0 +1,46 @@
+using System.Transactions;
+using ElvoNex.Backend;
+using ElvoNex.GlobaleDefinitionen.Basis;
+using ElvoNex.GlobaleDefinitionen.Kasse;
+using ElvoNex.GlobaleDefinitionen.Stammdaten;
+using ElvoNex.Resourcen;
+using ElvoNex.Tools;
+using GlobaleDefinitionen;
+using GlobaleDefinitionen.Backend;
+using GlobaleDefinitionen.Backend.Artikelverwaltung;
+using GlobaleDefinitionen.Backend.Basis;
+
+namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
+{
+    /// <summary>
+    /// Compares the gg value of the article's base data with the stored group record. The change
+    /// goes into the Bkor slot as bkor_gg.
+    /// </summary>
+    public class EigenschaftsPrueferGg : EigenschaftsPrueferBasis
+    {
+        /// <summary>
+        /// Grunddaten and agru are dereferenced unguarded, so both must be present whenever this
+        /// checker runs.
+        /// </summary>
+        protected override bool _HatSichEigenschaftGeaendert(Artikeldaten artikel, global::GlobaleDefinitionen.Agru agru, global::GlobaleDefinitionen.Aaus aaus, Attr attr)
+        {
+            return artikel.Grunddaten.agru_gg != agru.agru_gg;
+        }
+
+        protected override Aenderung _ErzeugeAenderungFuer(Artikeldaten artikel, global::GlobaleDefinitionen.Agru agru, global::GlobaleDefinitionen.Aaus aaus, Attr attr)
+        {
+            // IstAgruFeld is true because the old value is read from the group record.
+            // IstNumerisch is left at its default.
+            return new Aenderung()
+            {
+                Bkor = new USatz()
+                {
+                    Feldname = "bkor_gg",
+                    AlterWert = agru.agru_gg,
+                    NeuerWert = artikel.Grunddaten.agru_gg,
+                    IstAgruFeld = true
+                }
+            };
+        }
+    }
+}

@@ -1,0 +1,32 @@
+using System;
+using GlobaleDefinitionen;
+
+namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
+{
+    /// <summary>
+    /// Compares attr_lief_artnr between the edited article and the stored attribute record.
+    /// </summary>
+    public class EigenschaftsPrueferLiefArtNr : EigenschaftsPrueferBasis
+    {
+        /// <summary>
+        /// A missing attribute record on either side means no change, so the builder never reads a
+        /// null record.
+        /// </summary>
+        protected override Boolean _HatSichEigenschaftGeaendert(Artikeldaten artikel, Agru agru, Aaus aaus, Attr attr)
+        {
+            if ((artikel.Attribute == null) || (attr == null))
+            {
+                //  Hier gehen wir in der jetzigen Umsetzung von einer fehlenden Änderung aus, wenn eines der beiden Attribute nicht gesetzt ist.
+                return false;
+            }
+
+            return (artikel.Attribute.attr_lief_artnr != attr.attr_lief_artnr);
+        }
+
+        protected override Aenderung _ErzeugeAenderungFuer(Artikeldaten artikel, Agru agru, Aaus aaus, Attr attr)
+        {
+            // Marked non-numeric, so the value is handled as text.
+            return new Aenderung() { Attribut = new USatz() { Feldname = "attr_lief_artnr", AlterWert = attr.attr_lief_artnr, NeuerWert = artikel.Attribute.attr_lief_artnr, IstAgruFeld = false, IstNumerisch = false } };
+        }
+    }
+}

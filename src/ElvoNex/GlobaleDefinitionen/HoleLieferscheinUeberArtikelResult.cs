@@ -1,0 +1,54 @@
+using System.Collections.Generic;
+
+namespace ElvoNex.GlobaleDefinitionen
+{
+    /// <summary>
+    /// Result of looking up delivery notes by article. Built only through the three factory
+    /// methods, and each status fills at most one result list.
+    /// </summary>
+    public class HoleLieferscheinUeberArtikelResult
+    {
+        private HoleLieferscheinUeberArtikelResult()
+        {
+        }
+
+        public RequestStatus Status { get; private set; }
+        public IEnumerable<TfLieferschein> OkResult { get; private set; }
+        public IEnumerable<EpArtikel> AmbigousResult { get; private set; }
+
+        /// <summary>
+        /// OkResult is filled only for Ok; AmbigousResult stays null here.
+        /// </summary>
+        public static HoleLieferscheinUeberArtikelResult Ok(IEnumerable<TfLieferschein> lieferscheine)
+        {
+            return new HoleLieferscheinUeberArtikelResult
+            {
+                Status = RequestStatus.Ok,
+                OkResult = lieferscheine
+            };
+        }
+
+        /// <summary>
+        /// Both result lists stay null for NotFound.
+        /// </summary>
+        public static HoleLieferscheinUeberArtikelResult NotFound()
+        {
+            return new HoleLieferscheinUeberArtikelResult
+            {
+                Status = RequestStatus.NotFound
+            };
+        }
+
+        /// <summary>
+        /// Returned when the article is not unique; carries the candidate articles, and OkResult
+        /// stays null.
+        /// </summary>
+        public static HoleLieferscheinUeberArtikelResult Ambigous(IEnumerable<EpArtikel> artikel)
+        {
+            return new HoleLieferscheinUeberArtikelResult
+            {
+                Status = RequestStatus.Ambigous, AmbigousResult = artikel
+            };
+        }
+    }
+}

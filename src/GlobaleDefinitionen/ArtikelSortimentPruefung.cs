@@ -1,0 +1,9 @@
+using GlobaleDefinitionen.Ausnahmen;
+
+namespace GlobaleDefinitionen {
+    /// <summary>
+    /// Adds no checks of its own. Everything comes from the base class.
+    /// </summary>
+    public class ArtikelSortimentPruefung : PruefungBasis<ArtikelSortiment> {
+    }
+}

@@ -1,0 +1,20 @@
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.ServiceModel;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Service for Lsbp delivery positions. No member is a WCF operation.
+    /// </summary>
+    [ServiceContract]
+    public interface ILsbpService : IImplementation<Lsbp>
+	{
+		IList<Lsbp> HolePositionenFuer(ServerParameter parameter, string lieferschein);
+        /// <summary>
+        /// Shipping and receiving positions are loaded separately from the same transfer positions.
+        /// </summary>
+        ObservableCollection<Lsbp> HoleVersandPositionenFuer(ServerParameter parameter, IList<TrfsPosition> positionen);
+        ObservableCollection<Lsbp> HoleEmpfangPositionenFuer(ServerParameter parameter, IList<TrfsPosition> positionen);
+    }
+}

@@ -1,0 +1,18 @@
+using System.ServiceModel;
+
+namespace GlobaleDefinitionen
+{
+    [ServiceContract]
+    public interface IPmapService : IImplementation<Pmap>
+    {
+        /// <summary>
+        /// The result is the value that IPmaAktionService.HoleEinzelnenArtikel expects as
+        /// maxKeyPmap.
+        /// </summary>
+        int ErmittleMaxKeyPmap(ServerParameter serverParameter, Pmak aktion);
+        /// <summary>
+        /// The copy goes from the keyPmakKopieVon header to the keyPmak header.
+        /// </summary>
+        FehlerObjekt KopierePositionen(ServerParameter serverParameter, int keyPmakKopieVon, int keyPmak);
+    }
+}

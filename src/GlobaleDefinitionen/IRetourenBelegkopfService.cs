@@ -1,0 +1,14 @@
+using System.ServiceModel;
+using Implementationen;
+
+namespace GlobaleDefinitionen
+{
+    [ServiceContract]
+    public interface IRetourenBelegkopfService : IImplementation<RetourenBelegkopf>
+    {
+        /// <summary>
+        /// anschriftart selects which of the supplier's addresses is used.
+        /// </summary>
+        RetourenBelegkopf HoleLieferantenNachAnschriftart(ServerParameter serverParameter, int keyLief, short anschriftart);
+    }
+}

@@ -1,0 +1,14 @@
+using FileHelpers;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// The values are explicit and have gaps.
+    /// </summary>
+    public enum PmaAktionStatus
+    {
+        Neu = 0
+        , PositionenErstellt = 5
+        , PreiseErstellt = 7
+    }
+}
