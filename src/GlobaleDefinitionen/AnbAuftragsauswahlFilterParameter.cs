@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using GlobaleDefinitionen;
-using GlobaleDefinitionen.Resourcen.AI;
 
 namespace GlobaleDefinitionen
 {

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using GlobaleDefinitionen.Implementationen;
+using Implementationen;
 
 namespace GlobaleDefinitionen
 {

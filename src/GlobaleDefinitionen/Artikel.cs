@@ -5,9 +5,6 @@ using System.Linq;
 using System.Runtime.Serialization;
 using ElvoNex.GlobaleDefinitionen;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
-using ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Intrastat;
-using ElvoNex.GlobaleDefinitionen.Stammdaten;
-using ElvoNex.Tools.Extensions;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

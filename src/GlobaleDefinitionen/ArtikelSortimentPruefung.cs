@@ -1,4 +1,3 @@
-using GlobaleDefinitionen.Ausnahmen;
 
 namespace GlobaleDefinitionen {
     /// <summary>

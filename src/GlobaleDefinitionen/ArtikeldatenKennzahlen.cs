@@ -6,7 +6,6 @@ using ElvoNex.Tools;
 
 using GlobaleDefinitionen.Interfaces;
 
-using GlobaleTools.Extensions;
 
 namespace GlobaleDefinitionen
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using GlobaleDefinitionen.Ausnahmen;
 using GlobaleDefinitionen.Extensions;
 using Resourcen = ElvoNex.Resourcen.StaticsResourcen;
 

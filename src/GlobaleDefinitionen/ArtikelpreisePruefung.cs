@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using System;
-using GlobaleDefinitionen.Ausnahmen;
 using Resourcen = ElvoNex.Resourcen.StaticsResourcen;
 
 namespace GlobaleDefinitionen {

@@ -1,4 +1,3 @@
-using GlobaleDefinitionen.Ausnahmen;
 using Resourcen = ElvoNex.Resourcen.StaticsResourcen;
 
 namespace GlobaleDefinitionen {

@@ -1,6 +1,4 @@
-using AbbildungenVorausDeklariert;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Abbildungen;
-using GlobaleDefinitionen.Datenbank;
 using GlobaleDefinitionen.Interfaces;
 using GlobaleDefinitionen.Extensions;
 namespace GlobaleDefinitionen

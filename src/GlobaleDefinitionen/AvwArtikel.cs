@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
-using ElvoNex.GlobaleDefinitionen.Basis;
-using ElvoNex.Tools.Konvertierung;
-using ElvoNex.Tools.Shared;
 
 namespace GlobaleDefinitionen
 {

@@ -1,7 +1,5 @@
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen.Interfaces;
-using GlobaleDefinitionen.Datenbank;
-using Terminal.Datenbank.MasterDB;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

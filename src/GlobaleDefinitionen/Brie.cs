@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using GlobaleDefinitionen.Annotations;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -1,5 +1,4 @@
 using System.Runtime.Serialization;
-using ElvoNex.GlobaleDefinitionen.Basis;
 
 namespace GlobaleDefinitionen
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ServiceModel;
 using ElvoNex.Datenzugriff;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 using global::GlobaleDefinitionen;
 
 namespace GlobaleDefinitionen {

@@ -7,9 +7,7 @@ using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 
 using ElvoNex.Datenzugriff;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.WinWa.Artikelverwaltung;
-using ElvoNex.GlobaleDefinitionen.Buchungen;
 
 namespace GlobaleDefinitionen {
   /// <summary>

@@ -3,7 +3,6 @@ using System.ServiceModel;
 using ElvoNex.Datenzugriff;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 
 namespace GlobaleDefinitionen {
 

@@ -1,7 +1,6 @@
 using System.ServiceModel;
 using ElvoNex.Datenzugriff;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 
 namespace GlobaleDefinitionen {
   [ServiceContract]

@@ -4,7 +4,6 @@ using System.ServiceModel;
 
 using ElvoNex.Datenzugriff;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 
 namespace GlobaleDefinitionen {
   [ServiceContract]

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 
 namespace GlobaleDefinitionen {

@@ -5,7 +5,6 @@ using GlobaleDefinitionen;
 using System.ServiceModel;
 using Implementationen;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
-using ElvoNex.Containerverwaltung;
 
 namespace GlobaleDefinitionen {
   [ServiceContract]

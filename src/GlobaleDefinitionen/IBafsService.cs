@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using ElvoNex.Containerverwaltung;
 using Implementationen;
 
 namespace GlobaleDefinitionen {

@@ -2,7 +2,6 @@ using System.Collections.ObjectModel;
 using System.ServiceModel;
 using ElvoNex.Datenzugriff;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 
 namespace GlobaleDefinitionen {

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.ServiceModel;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen;
-using ElvoNex.GlobaleDefinitionen.Buchungen;
 
 namespace GlobaleDefinitionen {
   [ServiceContract]

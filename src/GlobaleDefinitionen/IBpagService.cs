@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ServiceModel;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen;
-using ElvoNex.GlobaleDefinitionen.Buchungen;
 using Implementationen;
 
 namespace GlobaleDefinitionen {

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen;
 using Implementationen;
 

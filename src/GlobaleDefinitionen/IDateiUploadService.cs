@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.GlobaleDefinitionen;
 
 namespace GlobaleDefinitionen {

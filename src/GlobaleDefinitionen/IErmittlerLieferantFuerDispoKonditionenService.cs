@@ -1,6 +1,5 @@
 using System.ServiceModel;
 using Implementationen;
-using ElvoNex.Containerverwaltung;
 using ElvoNex.Datenzugriff;
 using ElvoNex.GlobaleDefinitionen;
 

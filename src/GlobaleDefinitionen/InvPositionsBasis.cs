@@ -6,7 +6,6 @@ using System.Runtime.Serialization;
 using GlobaleDefinitionen.Artikelverwaltung;
 using GlobaleDefinitionen.Extensions;
 using GlobaleDefinitionen.Interfaces;
-using GlobaleDefinitionen.Resourcen;
 
 namespace GlobaleDefinitionen
 {

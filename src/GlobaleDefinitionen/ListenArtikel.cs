@@ -2,8 +2,6 @@ namespace GlobaleDefinitionen
 {
     using GlobaleDefinitionen;
     using ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Abbildungen.Artikel;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend.Interfaces;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend;
     using System;
     using System.Collections.Generic;
     using System.Runtime.Serialization;

@@ -1,4 +1,3 @@
-using ElvoNex.GlobaleDefinitionen.Attribure;
 using GlobaleDefinitionen;
 using System;
 using System.Runtime.Serialization;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using ElvoNex.Resourcen.Resourcen;
 
 // ReSharper disable once CheckNamespace
 namespace GlobaleDefinitionen

@@ -1,8 +1,5 @@
 namespace GlobaleDefinitionen
 {
-    using ElvoNex.Backend.Basis;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend.Interfaces;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend;
 
     using System;
     using System.Collections.Generic;

@@ -1,9 +1,6 @@
 namespace GlobaleDefinitionen
 {
-    using ElvoNex.Backend.Basis;
     using ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Abbildungen.Artikel;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend.Interfaces;
-    using ElvoNex.GlobaleDefinitionen.Basis.Backend;
     using System;
     using System.Collections.Generic;
     using System.Linq.Expressions;

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
-using ElvoNex.GlobaleMethoden;
-using ElvoNex.GlobaleMethoden.CodeDom.Compiler;
 using ElvoNex.Resourcen;
-using ElvoNex.Resourcen.Fehlersystem;
 using GlobaleDefinitionen;
 using GlobaleDefinitionen.Extensions;
-using GlobaleDefinitionen.Global;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -3,13 +3,8 @@ using System.Collections.Generic;
 using System.Dynamic;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using ElvoNex.Fehlersystem;
-using ElvoNex.GlobaleMethoden;
-using ElvoNex.GlobaleMethoden.CodeDom.Compiler;
 using ElvoNex.Resourcen;
-using ElvoNex.Resourcen.Fehlersystem;
 using GlobaleDefinitionen;
-using GlobaleDefinitionen.Global;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GlobaleDefinitionen;
-using GlobaleDefinitionen.Global;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

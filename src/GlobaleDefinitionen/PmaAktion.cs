@@ -1,4 +1,3 @@
-using ElvoNex.Backend.Basis;
 using GlobaleDefinitionen.Extensions;
 using GlobaleDefinitionen.Interfaces;
 using System;

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ElvoNex.Backend.Basis;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -1,5 +1,4 @@
 using System;
-using GlobaleDefinitionen.Eigenschaften;
 using System.Runtime.Serialization;
 
 namespace GlobaleDefinitionen

@@ -7,7 +7,6 @@ using System.Runtime.Serialization;
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen.Artikelverwaltung;
 using GlobaleDefinitionen.Extensions;
-using GlobaleDefinitionen.Kasse;
 
 namespace GlobaleDefinitionen
 {

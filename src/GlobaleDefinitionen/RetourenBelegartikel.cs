@@ -1,8 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using ElvoNex.Resourcen;
-using GlobaleDefinitionen.Artikelverwaltung.Lieferungsannahme;
-using GlobaleDefinitionen.BestellungsvorgangAbbildung;
 
 
 namespace GlobaleDefinitionen

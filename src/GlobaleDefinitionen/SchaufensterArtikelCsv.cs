@@ -1,9 +1,6 @@
 using System;
 using FileHelpers;
 using GlobaleDefinitionen;
-using ElvoNex.Backend.Basis;
-using ElvoNex.GlobaleDefinitionen.Basis.Backend;
-using ElvoNex.GlobaleDefinitionen.Kasse.Backend;
 
 namespace GlobaleDefinitionen
 {

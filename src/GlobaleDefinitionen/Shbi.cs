@@ -1,7 +1,6 @@
 using System;
 using System.Resources;
 using System.Runtime.Serialization;
-using GlobaleDefinitionen.Resourcen.AI;
 
 namespace GlobaleDefinitionen
 {

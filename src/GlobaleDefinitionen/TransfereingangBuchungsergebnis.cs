@@ -1,7 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
 using System.Runtime.Serialization;
-using ElvoNex.Backend.Basis;
 using GlobaleDefinitionen.Extensions;
 
 namespace GlobaleDefinitionen

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
-using ElvoNex.Definitionen;
-using ElvoNex.Interfaces;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using ElvoNex.Definitionen;
-using ElvoNex.Interfaces;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.Serialization;
-using ElvoNex.Definitionen;
-using ElvoNex.Interfaces;
 
 namespace GlobaleDefinitionen
 {

@@ -1,4 +1,3 @@
-using ElvoNex.GlobaleDefinitionen.Basis.Backend;
 using GlobaleDefinitionen.Interfaces;
 using System;
 using System.Collections.Generic;

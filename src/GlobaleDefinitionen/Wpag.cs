@@ -2,11 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Runtime.Serialization;
-using ElvoNex.Backend.Basis;
-using ElvoNex.GlobaleDefinitionen.BasisInterfaces;
-using ElvoNex.Tools.Models;
-using ElvoNex.Tools.UI;
-using ElvoNex.Tools.Validation;
 
 namespace GlobaleDefinitionen
 {

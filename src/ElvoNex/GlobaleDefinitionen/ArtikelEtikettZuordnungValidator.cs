@@ -1,9 +1,7 @@
 using System.ServiceModel;
-using ElvoNex.Backend.Basis;
 using ElvoNex.GlobaleDefinitionen;
 using ElvoNex.Resourcen;
 using ElvoNex.Tools;
-using ElvoNex.Tools.Aufrufkontext;
 using GlobaleDefinitionen;
 using GlobaleDefinitionen.Extensions;
 

@@ -1,5 +1,4 @@
 using System.ServiceModel;
-using ElvoNex.Backend.Basis;
 using ElvoNex.GlobaleDefinitionen;
 using GlobaleDefinitionen;
 using IAbbildungBasis = GlobaleDefinitionen.Interfaces.IAbbildungBasis;

@@ -1,6 +1,5 @@
 using System.Collections.ObjectModel;
 using System.Linq;
-using GlobaleDefinitionen.Exceptions;
 
 namespace GlobaleDefinitionen.Artikelverwaltung
 {

@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using ElvoNex.GlobaleDefinitionen.Basis.Backend;
-using ElvoNex.GlobaleDefinitionen.Kasse.Backend;
-using ElvoNex.GlobaleDefinitionen.Stammdaten.Backend;
 using ElvoNex.Resourcen;
 
 namespace GlobaleDefinitionen.Artikelverwaltung

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
-using ElvoNex.GlobaleDefinitionen.Basis.Backend;
 using ElvoNex.Tools;
 
 namespace GlobaleDefinitionen.Artikelverwaltung

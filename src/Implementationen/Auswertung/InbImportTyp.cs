@@ -1,7 +1,6 @@
 using System.Runtime.CompilerServices;
 
 using ElvoNex.Datenzugriff;
-using ElvoNex.Tools.Enum;
 
 using FileHelpers;
 

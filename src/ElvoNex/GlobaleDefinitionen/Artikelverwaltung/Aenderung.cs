@@ -1,5 +1,4 @@
 using ElvoNex.Tools;
-using ElvoNex.Tools.Collections;
 
 namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
 {

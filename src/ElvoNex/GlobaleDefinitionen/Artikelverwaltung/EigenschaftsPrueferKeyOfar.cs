@@ -1,15 +1,8 @@
 using System;
 using System.Transactions;
-using ElvoNex.Backend;
-using ElvoNex.GlobaleDefinitionen.Basis;
-using ElvoNex.GlobaleDefinitionen.Kasse;
-using ElvoNex.GlobaleDefinitionen.Stammdaten;
 using ElvoNex.Resourcen;
 using ElvoNex.Tools;
 using GlobaleDefinitionen;
-using GlobaleDefinitionen.Backend;
-using GlobaleDefinitionen.Backend.Artikelverwaltung;
-using GlobaleDefinitionen.Backend.Basis;
 
 namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
 {

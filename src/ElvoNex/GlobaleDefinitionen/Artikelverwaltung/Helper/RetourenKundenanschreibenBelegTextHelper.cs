@@ -1,11 +1,8 @@
-using ElvoNex.Backend.Basis;
 using GlobaleDefinitionen;
 using GlobaleDefinitionen.Extensions;
 using System;
 using System.Resources;
-using GlobaleDefinitionen.Helper;
 using ElvoNex.Resourcen;
-using ElvoNex.Tools.Adressformat;
 
 namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Helper
 {

@@ -1,0 +1,7 @@
+namespace GlobaleDefinitionen
+{
+    public interface IObjektKopierer
+    {
+        T KopiereObjekt<T>(T obj);
+    }
+}

@@ -1,0 +1,9 @@
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Marks a parameter object of a service call.
+    /// </summary>
+    public interface IParameter
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System;
+
+namespace Implementationen
+{
+    public static class DatumsBereitsteller
+    {
+        public static DateTime Jetzt()
+        {
+            return DateTime.Now;
+        }
+    }
+}
