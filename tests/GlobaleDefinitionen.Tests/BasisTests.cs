@@ -25,7 +25,7 @@ namespace GlobaleDefinitionen.Tests
         [Fact]
         public void CheckPropertyChangedMeldetNurEchteAenderungen()
         {
-            var arvk = new Arvk { arvk_vk_akt = 10m };
+            var arvk = new Arvk { arvk_vk_akt = 10m, Status = ElementStatus.Unveraendert };
             var namen = new List<string>();
             arvk.PropertyChanged += (sender, e) => namen.Add(e.PropertyName);
 
