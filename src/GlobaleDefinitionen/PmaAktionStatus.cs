@@ -10,5 +10,6 @@ namespace GlobaleDefinitionen
         Neu = 0
         , PositionenErstellt = 5
         , PreiseErstellt = 7
+        , AbgeschlossenErfolgreich = 9
     }
 }
