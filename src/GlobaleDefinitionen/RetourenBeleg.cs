@@ -113,7 +113,7 @@ namespace GlobaleDefinitionen
         public RetourenBelegkopf Kopf { get; set; }
 
         [DataMember]
-        public Stammdaten.Adressverwaltung.Adre Adre { get; set; }
+        public Adre Adre { get; set; }
 
         /// <summary>
         /// Items in print order. Equality compares them with IstGleich, not by reference.

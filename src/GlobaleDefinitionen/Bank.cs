@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Bank.
+    /// </summary>
+    [DataContract]
+    public class Bank : AbbildungBasis, IAbbildung
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Filter entry.
+    /// </summary>
+    [DataContract]
+    public class Ferg : AbbildungBasis, IAbbildung
+    {
+    }
+}

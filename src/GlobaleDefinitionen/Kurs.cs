@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Exchange rate.
+    /// </summary>
+    [DataContract]
+    public class Kurs : AbbildungBasis, IAbbildung
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Marketplace.
+    /// </summary>
+    [DataContract]
+    public class Mapl : AbbildungBasis, IAbbildung
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Mail account.
+    /// </summary>
+    [DataContract]
+    public class Mkto : AbbildungBasis, IAbbildung
+    {
+    }
+}
