@@ -10,5 +10,7 @@ namespace GlobaleDefinitionen
         Neu = 0
         , PositionenErstellt = 5
         , PreiseErstellt = 7
+        // Pmak treats every status from here upward as closed.
+        , AbgeschlossenErfolgreich = 10
     }
 }

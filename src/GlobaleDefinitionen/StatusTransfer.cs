@@ -1,0 +1,9 @@
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Status of a transfer position. The code names no member.
+    /// </summary>
+    public enum StatusTransfer
+    {
+    }
+}

@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen
+{
+    /// <summary>
+    /// Total line of a returns slip.
+    /// </summary>
+    [DataContract]
+    public class SummenZeile
+    {
+    }
+}
