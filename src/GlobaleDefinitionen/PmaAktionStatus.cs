@@ -10,6 +10,7 @@ namespace GlobaleDefinitionen
         Neu = 0
         , PositionenErstellt = 5
         , PreiseErstellt = 7
-        , AbgeschlossenErfolgreich = 9
+        // Pmak treats every status from here upward as closed.
+        , AbgeschlossenErfolgreich = 10
     }
 }
