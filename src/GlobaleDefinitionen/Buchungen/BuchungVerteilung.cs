@@ -1,0 +1,12 @@
+using System.Runtime.Serialization;
+
+namespace GlobaleDefinitionen.Buchungen
+{
+    /// <summary>
+    /// The distribution of a goods-receipt booking that IAnbPositionService.VerteilungAnwenden applies.
+    /// </summary>
+    [DataContract]
+    public class BuchungVerteilung
+    {
+    }
+}
