@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace GlobaleDefinitionen.Buchungen
 {
     /// <summary>
-    /// A distribution of a goods-receipt line to branches, to apply.
+    /// The distribution of a goods-receipt booking that IAnbPositionService.VerteilungAnwenden applies.
     /// </summary>
     [DataContract]
     public class BuchungVerteilung
