@@ -6,8 +6,8 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Helper
     using System.Collections.Generic;
 
     /// <summary>
-    /// Splits an assortment string such as "3+2,5+1" into positions PosRef 3 / Menge 2 and PosRef 5
-    /// / Menge 1. Key stays 0.
+    /// Splits an assortment string such as "3+2,5+1#4" into positions PosRef 3 / Menge 2 and PosRef 5
+    /// / Menge 1 / Key 4. Without "#" Key stays 0.
     /// </summary>
     public class SortimentsstringZerleger : ISortimentsstringZerleger
     {
@@ -48,12 +48,12 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Helper
                 var aufgeteilt = position.Split( _Mengentrennzeichen );
                 // A PosRef over 255 or not numeric throws, and so does a segment without '+'.
                 // Menge is parsed with the current culture.
-                result.Add( new BuchungsPosition() { PosRef = Convert.ToByte( aufgeteilt[0] ), Menge = Convert.ToDecimal( aufgeteilt[1] ) } );
+                result.Add( new BuchungsPosition() { PosRef = Convert.ToByte( aufgeteilt[0] ), Menge = Convert.ToDecimal( aufgeteilt[1] ), Key = aufgeteilt.Length > 2 ? Convert.ToInt32( aufgeteilt[2] ) : 0 } );
             }
             return result;
         }
 
         private readonly char[] _Sortimentstrennzeichen = {','};
-        private readonly char[] _Mengentrennzeichen = {'+'};
+        private readonly char[] _Mengentrennzeichen = {'+', '#'};
     }
 }
