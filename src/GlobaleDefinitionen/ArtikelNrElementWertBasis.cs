@@ -359,8 +359,8 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// This element formats parameter.Laufenden_Nr rather than a season value, zero-padded to
-        /// AnzahlStellen; a too-long result keeps only its leading digits.
+        /// This element formats parameter.Saison, zero-padded to AnzahlStellen; a too-long result
+        /// keeps only its leading digits.
         /// </summary>
         public override string ErtelleWertFuerArtNr(ArtikelNummerErstellerParameter parameter)
         {
@@ -375,7 +375,7 @@ namespace GlobaleDefinitionen
             #endregion
 
             // 1. Wert ermitteln            
-            string value = string.Format(formatted, parameter.Laufenden_Nr);
+            string value = string.Format(formatted, parameter.Saison);
 
             #region 3 Stellen
 
