@@ -4,13 +4,13 @@ using System.Linq.Expressions;
 namespace GlobaleDefinitionen
 {
     /// <summary>
-    /// Part for the season flag. Feldname is "agru_jkzk", while the value is written to agru_jzkz.
+    /// Part for the season flag; the value is written to agru_jzkz.
     /// </summary>
     public class ArtikelnummerBestandteilJahreszeitenkennzeichen : IArtikelnummerBestandteil
     {
         public Artikeleigenschaft Artikeleigenschaft => Artikeleigenschaft.Jahreskennzeichen;
-        public string Feldname => "agru_jkzk";
-        public string AnzeigePropertyName => nameof(Artikeldaten.Jahrezeitenkennz);
+        public string Feldname => "agru_jzkz";
+        public string AnzeigePropertyName => nameof(Artikeldaten.JzkzSucheAnzeigeText);
         public bool IstBestandteilArtikelNr { get; set; }
 
         public void AktualisiereArtikel(Artikeldaten artikel, EigenschaftsInformation info)
