@@ -68,14 +68,13 @@ namespace GlobaleDefinitionen
     /// <param name="istManuellerArtikel">Es war ein manueller Artikel enthalten.</param>
     private void _AktualisiereLieferantenFuerManuellenArtikel(IList<int> lieferanten, bool istManuellerArtikel)
     {
-      // The manufacturer is only added for a manual article where no positive supplier key occurs
-      // yet.
-      if (!istManuellerArtikel || _WurdeHerstellerBarcodeErfasst(lieferanten))
+      // The manufacturer is only added for a manual article where some supplier key occurs but no
+      // positive one yet.
+      if (!istManuellerArtikel || !lieferanten.Any() || _WurdeHerstellerBarcodeErfasst(lieferanten))
       {
         return;
       }
-      // Uses the negated first key, so an empty list throws here; the list holds only keys of zero
-      // or below at this point.
+      // Uses the negated first key; the list holds only keys of zero or below at this point.
       _FuegeHerstellerInDieListeHinzu(lieferanten, -lieferanten[0]);
     }
 
