@@ -3,7 +3,7 @@ using System.Runtime.Serialization;
 namespace GlobaleDefinitionen
 {
     /// <summary>
-    /// Key figures of one period (month, week or day) of an article; only its Status is used.
+    /// Key figures of one period (month, week or day) of an article.
     /// </summary>
     [DataContract]
     public class KennzahlenWerteZeitraum : AbbildungBasis
