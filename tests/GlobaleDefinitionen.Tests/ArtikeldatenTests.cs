@@ -53,6 +53,185 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(ArtikelNrBestandteilTyp.Saison, new ArtikelNrElementSaison().Typ);
         }
 
+        // ---- Job 2: article-number parts ----
+
+        private static Artikeldaten NeuerArtikel() => new ArtikelFactory { AktuellesDatum = () => new DateTime(2024, 1, 2) }.ErzeugeArtikel();
+
+        private static EigenschaftsInformation Info(Artikeleigenschaft eigenschaft, string wert, string bezeichnung, string schluessel = null)
+            => new EigenschaftsInformation { Artikeleigenschaft = eigenschaft, Wert = wert, Bezeichnung = bezeichnung, Schluessel = schluessel };
+
+        [Fact]
+        public void FedasHauptgruppeWirdInDenArtikelGeschrieben()
+        {
+            var artikel = NeuerArtikel();
+            artikel.Grunddaten.agru_fkat = "3";
+            artikel.Grunddaten.agru_funt = "4";
+            var bestandteile = new ArtikelnummerBestandteilHelper().ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.FEDAS_KATEGORIE, Artikeleigenschaft.FEDAS_HAUPTGRUPPE });
+
+            bestandteile.Aktualisiere(artikel).Mit(Info(Artikeleigenschaft.Fedas_Hauptgruppe, "12", "Laufschuh"));
+
+            Assert.Equal(("12", "3  124", "Laufschuh"), (artikel.Grunddaten.agru_fhpt, artikel.Grunddaten.agru_fedas, artikel.Weitere.fhpt_bez));
+            Assert.Equal("12 Laufschuh", artikel.FhptSucheAnzeigeText);
+        }
+
+        [Fact]
+        public void HelperFuegtWarengruppeFedastextUndJzkzAlsZusatzteileAn()
+        {
+            var helper = new ArtikelnummerBestandteilHelper();
+
+            var teile = (ArtikelnummerBestandteile)helper.ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.Farbe, Artikeleigenschaft.FEDAS_KATEGORIE, Artikeleigenschaft.SAION });
+
+            Assert.Equal(new[] { (Artikeleigenschaft.Farbe, true), (Artikeleigenschaft.Fedas_Kategorie, true), (Artikeleigenschaft.Saison, true),
+                                 (Artikeleigenschaft.Warengruppe, false), (Artikeleigenschaft.Fedas_Text, false), (Artikeleigenschaft.Jahreskennzeichen, false) },
+                         teile.Select(t => (t.Artikeleigenschaft, t.IstBestandteilArtikelNr)));
+            Assert.True(teile.IstBestandteilDerArtikelnummer("aaus_farbe"));
+            Assert.True(teile.IstBestandteilDerArtikelnummer("FarbSucheAnzeigeText"));
+            Assert.False(teile.IstBestandteilDerArtikelnummer("agru_warengrp"));
+            Assert.Equal(2, helper.ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.JZKZ, Artikeleigenschaft.SAION }).Count);
+        }
+
+        [Fact]
+        public void JahreszeitenkennzeichenIstUeberSeinFeldAuffindbar()
+        {
+            var teile = new ArtikelnummerBestandteilHelper().ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.JZKZ });
+            var artikel = NeuerArtikel();
+
+            teile.Aktualisiere(artikel).Mit(Info(Artikeleigenschaft.Jahreskennzeichen, "2", "Sommer"));
+
+            Assert.True(teile.IstBestandteilDerArtikelnummer("agru_jzkz"));
+            Assert.True(teile.IstBestandteilDerArtikelnummer("JzkzSucheAnzeigeText"));
+            Assert.Equal("2 Sommer", artikel.JzkzSucheAnzeigeText);
+        }
+
+        [Fact]
+        public void SaisonUndLaufendeNummerWerdenGesetzt()
+        {
+            var teile = new ArtikelnummerBestandteilHelper().ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.SAION, Artikeleigenschaft.LFDNR, Artikeleigenschaft.Farbe });
+            var artikel = NeuerArtikel();
+
+            teile.Aktualisiere(artikel).Mit(Info(Artikeleigenschaft.Saison, "24", "Sommer 24", "7"));
+            teile.Mit(Info(Artikeleigenschaft.LaufendeNummer, " ", null));
+            teile.Mit(Info(Artikeleigenschaft.Farbe, "12", "Rot"));
+            teile.Mit(Info(Artikeleigenschaft.Saison, "24", "anders", "8"));
+
+            Assert.Equal(((byte)24, (short)7, "24 Sommer 24"), (artikel.Grunddaten.agru_sais_saison, artikel.Grunddaten.agru_key_saison, artikel.SaisSucheAnzeigeText));
+            Assert.Equal("1", artikel.LaufendeNummer);
+            Assert.Equal(("12", "Rot", "12 Rot"), (artikel.Ausfuehrung.aaus_farbe, artikel.Ausfuehrung.aaus_farbbez, artikel.FarbSucheAnzeigeText));
+        }
+
+        // ---- Job 3: the article aggregate ----
+
+        [Fact]
+        public void NeuerArtikelTraegtAnlagedatumUndIstInaktiv()
+        {
+            var artikel = NeuerArtikel();
+
+            Assert.Equal(new DateTime(2024, 1, 2), artikel.Grunddaten.agru_anlagedatum);
+            Assert.Equal(new DateTime(2024, 1, 2), artikel.Ausfuehrung.aaus_anlagedatum);
+            Assert.All(new AbbildungBasis[] { artikel, artikel.Grunddaten, artikel.Ausfuehrung, artikel.Attribute, artikel.Weitere, artikel.Artikelpreise },
+                       teil => Assert.Equal(ElementStatus.Inaktiv, teil.Status));
+            Assert.Equal((true, false, "", 0), (artikel.Attribute.attr_oss, artikel.Attribute.attr_zalando, artikel.Grunddaten.agru_anr, artikel.Preise.Count));
+        }
+
+        [Fact]
+        public void AnzeigetextUndSeinLoeschen()
+        {
+            var artikel = NeuerArtikel();
+            artikel.Ausfuehrung.aaus_farbe = "12";
+            artikel.Weitere.farb_bez = "Rot";
+            Assert.Equal("12 Rot", artikel.FarbSucheAnzeigeText);
+
+            var gemeldet = new List<string>();
+            artikel.PropertyChanged += (s, e) => gemeldet.Add(e.PropertyName);
+            artikel.FarbSucheAnzeigeText = "";
+
+            Assert.Equal(((string)null, (string)null, (string)null), (artikel.Ausfuehrung.aaus_farbe, artikel.Weitere.farb_bez, artikel.FarbSucheAnzeigeText));
+            Assert.Contains("FarbSucheAnzeigeText", gemeldet);
+        }
+
+        [Fact]
+        public void SaisonLoeschenLoeschtAuchJzkzUndEingabeBleibtStehen()
+        {
+            var artikel = NeuerArtikel();
+            artikel.Grunddaten.SetzeArtikelsaison(24, 7);
+            artikel.Weitere.sais_saison = 24;
+            artikel.Weitere.sais_bez = "Sommer";
+            artikel.Grunddaten.agru_jzkz = 2;
+            artikel.Weitere.jzkz_bez = "S";
+
+            artikel.WgruSucheAnzeigeText = "123 Schuhe";
+            artikel.SaisSucheAnzeigeText = " ";
+
+            Assert.Equal("123 Schuhe", artikel.WgruSucheAnzeigeText);
+            Assert.Equal(((byte)0, (short)0, (byte?)null, (string)null), (artikel.Grunddaten.agru_sais_saison, artikel.Grunddaten.agru_key_saison, artikel.Grunddaten.agru_jzkz, artikel.Weitere.jzkz_bez));
+            Assert.Null(artikel.SaisSucheAnzeigeText);
+            Assert.Null(artikel.JzkzSucheAnzeigeText);
+        }
+
+        private static PreisPosition Preis(int fili, byte posRef)
+            => new PreisPosition { Ek = new Arek { arek_pos_ref = posRef }, Vk = new Arvk { arvk_key_fili = fili, arvk_pos_ref = posRef } };
+
+        [Fact]
+        public void ArtikelpreisWirdFuerFilialeUndGroesseErmittelt()
+        {
+            var artikel = NeuerArtikel();
+            var preise = new[] { Preis(0, 1), Preis(0, 3), Preis(5, 2) };
+            artikel.Artikelpreise.Preise = new ObservableCollection<PreisPosition>(preise);
+
+            Assert.Same(preise[0], artikel.ErmittleArtikelpreisFuer(7));
+            Assert.Same(preise[2], artikel.ErmittleArtikelpreisFuer(5));
+            Assert.Same(preise[1], artikel.ErmittleArtikelpreisFuer(0, 2));
+            Assert.True(artikel.HatDerArtikelPreisspruenge());
+        }
+
+        [Fact]
+        public void ArtikelpreisOhneOderMitDoppeltemPreis()
+        {
+            var artikel = NeuerArtikel();
+            Assert.Null(artikel.ErmittleArtikelpreisFuer(1).Vk);
+            Assert.False(artikel.HatDerArtikelPreisspruenge());
+
+            artikel.Artikelpreise.Preise = new ObservableCollection<PreisPosition> { Preis(0, 1), Preis(0, 1) };
+            Assert.Throws<ArgumentException>(() => artikel.ErmittleArtikelpreisFuer(0));
+            Assert.ThrowsAny<Exception>(() => artikel.ErmittleArtikelpreisFuer(0, 2));
+        }
+
+        [Fact]
+        public void ArtikelGiltNachEinerAenderungAlsGeaendert()
+        {
+            var artikel = NeuerArtikel();
+            artikel.Attribute.attr_key_agru = 1;
+            artikel.SetzeStatusZurueck();
+            Assert.False(artikel.WurdeDerArtikelGeaendert());
+
+            new ArtikelnummerBestandteilHelper().ErzeugeBestandteileFuer(new[] { Artikeleigenschaft.Farbe })
+                .Aktualisiere(artikel).Mit(Info(Artikeleigenschaft.Farbe, "12", "Rot"));
+
+            Assert.True(artikel.WurdeDerArtikelGeaendert());
+            Assert.True(artikel.EsWurdenAusfuehrungGeandert());
+        }
+
+        [Fact]
+        public void AenderungserkennungDerTeile()
+        {
+            var artikel = NeuerArtikel();
+            artikel.SetzeStatusZurueck();
+            Assert.True(artikel.EsWurdenArtikelattributeGeandert());
+
+            artikel.Attribute.attr_key_agru = 1;
+            artikel.Attribute.Status = ElementStatus.Unveraendert;
+            artikel.Ausfuehrung.BildStatus = ElementStatus.Geaendert;
+            Assert.True(artikel.WurdeDerArtikelGeaendert());
+
+            artikel.Ausfuehrung.BildStatus = ElementStatus.Unveraendert;
+            artikel.Marktplaetze = new Marktplaetze { null, new Marktplatz { Status = ElementStatus.Neu } };
+            Assert.True(artikel.EsWurdenArtikelMarktplaetzeGeandert());
+
+            artikel.SetzeStatusAuf(ElementStatus.Unveraendert);
+            artikel.ArtikelMindestBestellMenge.Status = ElementStatus.Geaendert;
+            Assert.False(artikel.WurdeDerArtikelGeaendert());
+        }
+
         // ---- Job 4: barcodes ----
 
         private static Barcode Code(string code, short counter = 0, bool geaendert = false, int? keyLief = null)
