@@ -11,6 +11,205 @@ namespace GlobaleDefinitionen.Tests
 {
     public class ArtikelverwaltungTests
     {
+        // Job 1: article change detection.
+        private static Artikeldaten _Artikel(string farbe, int tls)
+        {
+            return new Artikeldaten { Grunddaten = new Agru(), Ausfuehrung = new Aaus { aaus_farbe = farbe }, Attribute = new Attr { attr_tls = tls } };
+        }
+
+        [Fact]
+        public void ArtikelVergleicherMeldetJedesGeaenderteFeld()
+        {
+            var gespeichert = _Artikel("12", 1);
+            var artikel = _Artikel("15", 2);
+
+            var aenderungen = new ArtikelVergleicher().Vergleiche(artikel, gespeichert.Grunddaten, gespeichert.Ausfuehrung, gespeichert.Attribute);
+
+            Assert.Equal(2, aenderungen.Count);
+            Assert.Equal("bkor_farbe\u00feC\u00fe12\u00fe15\u00fe0\u00fe", aenderungen[0].Bkor.Inhalt);
+            Assert.Equal("bpag_farbe", aenderungen[0].Bpag.Feldname);
+            Assert.Null(aenderungen[0].Attribut);
+            Assert.Equal("attr_tls\u00feN\u00fe1\u00fe2\u00fe0\u00fe", aenderungen[1].Attribut.Inhalt);
+        }
+
+        [Fact]
+        public void ArtikelVergleicherOhneAttributeUndSonderfaelle()
+        {
+            var gespeichert = _Artikel("12", 1);
+            var artikel = _Artikel("12", 2);
+            gespeichert.Grunddaten.agru_memo = null;
+            artikel.Grunddaten.agru_memo = string.Empty;
+            artikel.Ausfuehrung.aaus_nos_aktiv = false;
+            artikel.Grunddaten.agru_key_saison = 3;
+            var vergleicher = new ArtikelVergleicher();
+
+            var aenderung = Assert.Single(vergleicher.Vergleiche(artikel, gespeichert.Grunddaten, gespeichert.Ausfuehrung));
+
+            Assert.Equal("bkor_key_saison_agru\u00feN\u00fe0\u00fe3\u00fe1\u00fe", aenderung.Bkor.Inhalt);
+            Assert.Empty(vergleicher.Vergleiche(artikel, artikel.Grunddaten, artikel.Ausfuehrung, artikel.Attribute));
+        }
+
+        // Job 2: booking-process selection.
+        [Fact]
+        public void VorgaengeFuerNosmAuswaehlen()
+        {
+            var vorgaenge = new Vorgaenge();
+
+            vorgaenge.WaehleVorgaengeAus(BuchungsVorgaenge.NOSM);
+
+            Assert.Equal(new[] { VorgangAuswahl.OffeneDispo, VorgangAuswahl.Abverkauf, VorgangAuswahl.Wareneingang, VorgangAuswahl.Wareneinsatz,
+                    VorgangAuswahl.Belegung, VorgangAuswahl.Umsatz, VorgangAuswahl.Bestand, VorgangAuswahl.Leihgabe, VorgangAuswahl.Korrekturbuchung,
+                    VorgangAuswahl.MaximaleBestellmenge, VorgangAuswahl.Mindestbestand, VorgangAuswahl.Preise },
+                vorgaenge.AusgewaehlteVorgaengeInArray());
+            Assert.Equal(new[] { VorgangAuswahl.OffeneDispo }, vorgaenge.Where(v => v.IstEditierbar).Select(v => v.ID));
+            Assert.Same(vorgaenge[VorgangAuswahl.Bestand], vorgaenge["bestand"]);
+            Assert.Null(vorgaenge["xyz"]);
+        }
+
+        [Fact]
+        public void VorgangBleibtAktivWennEditierbarOderAlsLetzter()
+        {
+            var vorgaenge = new Vorgaenge();
+            vorgaenge.WaehleVorgaengeAus(BuchungsVorgaenge.Dispo);
+            vorgaenge[VorgangAuswahl.OffeneDispo].IstAktiv = false;
+            Assert.True(vorgaenge[VorgangAuswahl.OffeneDispo].IstAktiv);
+
+            vorgaenge.WaehleVorgaengeAus(BuchungsVorgaenge.Alles);
+            foreach (var vorgang in vorgaenge) vorgang.IstAktiv = false;
+            Assert.Equal(VorgangAuswahl.Reklamationen, Assert.Single(vorgaenge, v => v.IstAktiv).ID);
+
+            vorgaenge.AlleAbwaehlen();
+            Assert.Empty(vorgaenge.AusgewaehlteVorgaengeInArray());
+            vorgaenge[VorgangAuswahl.Umsatz].IstAusgewaehlt = true;
+            Assert.True(vorgaenge[VorgangAuswahl.Umsatz].IstAktiv);
+        }
+
+        // Job 3: size grid.
+        [Fact]
+        public void GroessengitterSummenSpaltenUndEditierbareZellen()
+        {
+            var zeile = new GGRow { Vorgang = new Vorgang { ID = VorgangAuswahl.Bestand } };
+            zeile.Menge[3].Menge = 2;
+            zeile.Menge[5].Menge = -1;
+            zeile.Menge[5].Eingabewert = 4;
+            zeile.Menge[2].IstEditierbar = true;
+            var abesGg = new AbesGG { Aaus = new Aaus { aaus_min_index = 3, aaus_max_index = 7 } };
+            abesGg.Grid.Add(zeile);
+            var spalten = new Spaltenfunktionen();
+
+            Assert.Equal(1m, zeile.SummeMenge);
+            Assert.Equal(4m, zeile.SummeEingabewert);
+            Assert.True(zeile.HatBewegungen);
+            Assert.Equal(new[] { 0, 1, 2 }, spalten.ErstelleListeDerVorderenNichtBebuchteSpalten(abesGg));
+            Assert.Equal(Enumerable.Range(0, 100).Except(new[] { 3, 5 }), spalten.ErstelleListeDerNichtBebuchtenSpalten(abesGg));
+            Assert.Equal(Enumerable.Range(0, 100).Except(new[] { 2 }), spalten.ErstelleListeDerNichtBebuchbarenSpalten(abesGg));
+            Assert.True(new ZellenEditierbarPruefer().IstDieZelleEditierbar(abesGg, 5));
+        }
+
+        [Fact]
+        public void GroessengitterAbverkaufsquoteUndVorgaengeOhneSumme()
+        {
+            var abverkauf = new GGRow { Vorgang = new Vorgang { ID = VorgangAuswahl.Abverkauf } };
+            abverkauf.Menge[0].Umsatz = 3;
+            abverkauf.Menge[0].Wareneinsatz = 4;
+            abverkauf.Menge[1].Umsatz = 3;
+            abverkauf.Menge[1].Wareneinsatz = 4;
+            abverkauf.BerechneSummen();
+            Assert.Equal(75m, abverkauf.SummeMenge);
+
+            var inventur = new GGRow { Vorgang = new Vorgang { ID = VorgangAuswahl.Inventurverkauf } };
+            inventur.Menge[1].Menge = 2;
+            inventur.Menge[1].Eingabewert = 2;
+            Assert.Equal(0m, inventur.SummeMenge);
+            Assert.Equal(0m, inventur.SummeEingabewert);
+            Assert.True(inventur.HatBewegungen);
+
+            var ausbuchung = new GGRow { Vorgang = new Vorgang { ID = VorgangAuswahl.Ausbuchung } };
+            ausbuchung.Menge[1].Menge = 2;
+            ausbuchung.BerechneSummen();
+            Assert.Equal(0m, ausbuchung.SummeMenge);
+            Assert.False(ausbuchung.HatBewegungen);
+        }
+
+        [Fact]
+        public void ZelleAusserhalbDerGroessengrenzenIstNichtEditierbar()
+        {
+            var pruefer = new ZellenEditierbarPruefer();
+            var abesGg = new AbesGG { Aaus = new Aaus { aaus_min_index = 3, aaus_max_index = 7 } };
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 3));
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 7));
+            Assert.False(pruefer.IstDieZelleEditierbar(abesGg, 8));
+            Assert.False(pruefer.IstDieZelleEditierbar(abesGg, 2));
+
+            abesGg.Aaus.aaus_max_index = 0;
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 99));
+            abesGg.Aaus.aaus_min_index = null;
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 1));
+
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => pruefer.IstDieZelleEditierbar(abesGg, 0));
+            Assert.Throws<System.ArgumentOutOfRangeException>(() => pruefer.IstDieZelleEditierbar(abesGg, 100));
+            Assert.Throws<System.ArgumentNullException>(() => pruefer.IstDieZelleEditierbar(null, 1));
+        }
+
+        [Fact]
+        public void ZelleBeiEdiOderLieferantenGtinNurMitGtin()
+        {
+            var pruefer = new ZellenEditierbarPruefer();
+            var abesGg = new AbesGG { Agru = new Agru { agru_edi_artikel = true } };
+            abesGg.Gtin.Add(new Aean { aean_pos_ref = 2 });
+            abesGg.Gtin.Add(new Aean { aean_pos_ref = 4 });
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 4));
+            Assert.False(pruefer.IstDieZelleEditierbar(abesGg, 5));
+
+            abesGg.Agru.agru_edi_artikel = false;
+            Assert.True(pruefer.IstDieZelleEditierbar(abesGg, 5));
+            abesGg.Gtin[0].aean_key_lief = 9;
+            Assert.False(pruefer.IstDieZelleEditierbar(abesGg, 5));
+        }
+
+        // Job 4: packing-unit check.
+        [Fact]
+        public void VpeKalkulatorPrueftDieMengeGegenDieVerpackungseinheiten()
+        {
+            var kalkulator = new VpeKalkulator();
+            kalkulator.SetzeWerteFuer(new Agru { agru_vpe1 = 6, agru_vpe2 = 4 });
+
+            kalkulator.KalkuliereFuer(11);
+
+            Assert.True(kalkulator.SindBeschraenkungenDefiniert);
+            Assert.False(kalkulator.IstDieMengePassend);
+            Assert.Equal(-1m, kalkulator.DifferenzMinus);
+            Assert.Equal(1m, kalkulator.DifferenzPlus);
+
+            kalkulator.KalkuliereFuer(10);
+            Assert.True(kalkulator.IstDieMengePassend);
+            Assert.Equal(0m, kalkulator.DifferenzMinus);
+            Assert.Equal(2m, kalkulator.DifferenzPlus);
+        }
+
+        [Fact]
+        public void VpeKalkulatorMitEinerEinheitOhneEinheitUndMitEinheitEins()
+        {
+            var kalkulator = new VpeKalkulator();
+            kalkulator.SetzeWerteFuer(6, null, 0, -2, null, null);
+            kalkulator.KalkuliereFuer(14);
+            Assert.Equal(-2m, kalkulator.DifferenzMinus);
+            Assert.Equal(4m, kalkulator.DifferenzPlus);
+            kalkulator.KalkuliereFuer(12);
+            Assert.True(kalkulator.IstDieMengePassend);
+            Assert.Equal(6m, kalkulator.DifferenzPlus);
+
+            kalkulator.SetzeWerteFuerVpeListe(new List<decimal> { 1m, 0.5m });
+            Assert.False(kalkulator.SindBeschraenkungenDefiniert);
+            kalkulator.KalkuliereFuer(7);
+            Assert.True(kalkulator.IstDieMengePassend);
+            Assert.Equal(0m, kalkulator.DifferenzPlus);
+
+            kalkulator.SetzeWerteFuerVpeListe(new List<decimal> { 1m, 6m });
+            kalkulator.KalkuliereFuer(7);
+            Assert.True(kalkulator.IstDieMengePassend);
+        }
+
         // Job 5: NOS checks.
         [Fact]
         public void NosMengenPrueferErkenntVertauschteGrenzen()
