@@ -36,7 +36,7 @@ namespace ElvoNex.WinWa.Auswertungen
                                  BuchArt);
         }
 
-        public Vorgang(string key, string bestandsart, string bestandsartLang, bool negativ, short buchart, bool vorzeichen)
+        public Vorgang(string key, string bestandsart, string bestandsartLang, bool negativ, short buchart, bool vorzeichen = false)
         {
             _Key = key;
             BestandsArt = bestandsart;
