@@ -45,7 +45,7 @@ namespace GlobaleDefinitionen
         /// </summary>
         public string LiefereText(string key)
         {
-            var baustein = TextbausteinListe.FirstOrDefault(t => t.tbst_key == key);
+            var baustein = TextbausteinListe.FirstOrDefault(t => t.tbst_platzhalter == key);
             return baustein == null ? string.Empty : baustein.tbst_text;
         }
     }
