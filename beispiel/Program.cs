@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 using GlobaleDefinitionen;
 
 namespace Beispiel
@@ -11,11 +13,30 @@ namespace Beispiel
     {
         public static void Main()
         {
-            // An entity validates itself through IDataErrorInfo.
+            // 1. An entity validates itself through IDataErrorInfo.
             var vk = new Arvk { arvk_vk_soll = 50m, arvk_vk_akt = 60m, arvk_vk_redu = 60m, arvk_vk_auswert = 60m };
-            Console.WriteLine("VK Soll 50, VK Redu 60: " + vk.Error);
+            Console.WriteLine("1. VK Soll 50, VK Redu 60: " + vk.Error);
             vk.arvk_vk_redu = 40m;
-            Console.WriteLine("VK Soll 50, VK Redu 40: " + (vk.Error.Length == 0 ? "gueltig" : vk.Error));
+            Console.WriteLine("   VK Soll 50, VK Redu 40: " + (vk.Error.Length == 0 ? "gueltig" : vk.Error));
+
+            // 3. ArtikelVergleicher finds the changed fields of an article against its saved state.
+            var gespeichert = new Artikeldaten { Grunddaten = new Agru(), Ausfuehrung = new Aaus { aaus_farbe = "12" }, Attribute = new Attr { attr_tls = 1 } };
+            var artikel = new Artikeldaten { Grunddaten = new Agru(), Ausfuehrung = new Aaus { aaus_farbe = "15" }, Attribute = new Attr { attr_tls = 2 } };
+            Console.WriteLine("3. Geaenderte Felder (Farbe 12 -> 15, TLS 1 -> 2):");
+            foreach (var aenderung in new ArtikelVergleicher().Vergleiche(artikel, gespeichert.Grunddaten, gespeichert.Ausfuehrung, gespeichert.Attribute))
+            {
+                var satz = aenderung.Bkor ?? aenderung.Attribut;
+                Console.WriteLine("   {0}: {1} -> {2}", satz.Feldname, satz.AlterWert, satz.NeuerWert);
+            }
+
+            // 4. The shop-window CSV rows of two articles.
+            var exporte = new List<SchaufensterArtikelExport>
+            {
+                new SchaufensterArtikelExport { Artikelnummer = "4711", Artikelname = "Sneaker", Farbe = "Rot", Groesse = "42", Preis = 89.95m, Warengruppe = "123" },
+                new SchaufensterArtikelExport { Artikelnummer = "4712", Artikelname = "Stiefel", Farbe = "Braun", Groesse = "39", Preis = 129m, Fedas = "3124", Zalando = true }
+            };
+            Console.WriteLine("4. Schaufenster-CSV:");
+            Console.Write(new SchaufensterArtikelCsvWandler().ErstelleCsv(exporte));
         }
     }
 }
