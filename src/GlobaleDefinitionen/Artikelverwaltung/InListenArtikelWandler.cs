@@ -32,9 +32,9 @@ namespace GlobaleDefinitionen.Artikelverwaltung
           KeyAgru = element.Grunddaten.agru_key_agru,
           KeyAaus = element.Ausfuehrung.aaus_key_aaus,
           KeyLief = element.Grunddaten.agru_key_lief,
-          Lieferant = element.Weitere.lief_kurz
+          Lieferant = (element as Artikeldaten)?.Weitere.lief_kurz
         },
-        HerstellerKurzBez = element.Weitere.lief_kurz,
+        HerstellerKurzBez = (element as Artikeldaten)?.Weitere.lief_kurz,
         Bild = element.Ausfuehrung.ArtikelImage,
         FehlerObjekt = fehler
       };

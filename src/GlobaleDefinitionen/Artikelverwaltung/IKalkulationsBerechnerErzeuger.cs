@@ -1,0 +1,7 @@
+namespace GlobaleDefinitionen.Artikelverwaltung
+{
+    public interface IKalkulationsBerechnerErzeuger
+    {
+        IKalkulationsBerechner ErzeugeKalkulationsBerechner(KalkulationsBerechnungsart kalkulationsart);
+    }
+}
