@@ -1,9 +1,12 @@
 namespace GlobaleDefinitionen
 {
     /// <summary>
-    /// Rounding of corrected prices, handed on to the price correction. The code names no member.
+    /// Rounding of corrected prices to the smallest coin value, handed on to the price correction.
     /// </summary>
     public enum Rundungsart
     {
+        Kaufmaennisch,
+        Aufrunden,
+        Abrunden
     }
 }
