@@ -141,8 +141,7 @@ namespace GlobaleDefinitionen.Artikelverwaltung
 		/// <param name="kurse">Die Kursliste.</param>
 		public void SetzeKursListe(IList<Kurs> kurse)
 		{
-			// Throws a NullReferenceException if the default constructor was used and Erzeuge has
-			// not yet created the converter.
+			_ErstelleWaehrungsumrechner();
 			_Waehrungsumrechner.SetzeKursListe(kurse);
 		}
 

@@ -542,8 +542,7 @@ namespace GlobaleDefinitionen.Artikelverwaltung
             _RabattWert = _BerechneRabattwertAusRabattprozentUndEkbrutto();
 
             // With no gross price and no discount, gross falls back to net, so a plain net entry
-            // also fills EkBrutto. The same rule fills LEk below, which then holds a home-currency
-            // value.
+            // also fills EkBrutto. The same rule fills an empty LEk below.
             _EkBrutto = _SetzeEkBrutto();
 
             _LEk = _SetzeLEkWennNull();
@@ -555,13 +554,9 @@ namespace GlobaleDefinitionen.Artikelverwaltung
             _DatenVeraendert = true;
         }
 
-        /// <summary>
-        /// The name notwithstanding, this returns EkBrutto whenever any of LEk, discount percent or
-        /// discount value is nonzero.
-        /// </summary>
         private decimal _SetzeLEkWennNull()
         {
-            return (LEk == 0 && _RabattProz == 0 && _RabattWert == 0 ? EkNetto : EkBrutto);
+            return (LEk == 0 && _RabattProz == 0 && _RabattWert == 0 ? EkNetto : LEk);
         }
 
         private decimal _SetzeEkBrutto()
