@@ -9,12 +9,12 @@ namespace GlobaleDefinitionen.Tests
 {
     public class PreisTests
     {
-        private static PreisPosition Preis(int keyFili, byte posRef, decimal brutto = 100m, decimal vkSoll = 199.95m)
+        private static PreisPosition Preis(int keyFili, byte posRef, decimal brutto = 100m)
         {
             return new PreisPosition
             {
                 Ek = new Arek { arek_pos_ref = posRef, arek_ek_waer = "EUR", arek_ek_lief = brutto, arek_brutto = brutto, arek_kosten = 5, arek_netto = brutto + 5, arek_kurs = 1, arek_ab = DateTime.Today },
-                Vk = new Arvk { arvk_key_fili = keyFili, arvk_pos_ref = posRef, arvk_vk_soll = vkSoll, arvk_ab = DateTime.Today },
+                Vk = new Arvk { arvk_key_fili = keyFili, arvk_pos_ref = posRef, arvk_vk_soll = 199.95m, arvk_ab = DateTime.Today },
                 // Branch key k has branch number 10 * k; size pos_ref p prints as "3p".
                 Suchen = (id, typ) => typ == typeof(Fili)
                     ? new Fili { fili_key_fili = (int)id["fili_key_fili"], fili_fili = 10 * (int)id["fili_key_fili"] }
@@ -153,6 +153,27 @@ namespace GlobaleDefinitionen.Tests
             Assert.False(zeile.Aktiv);
             Assert.Equal(RabattSummierungsArt.Summieren, zeile.SummierungsArt);
             Assert.Equal("Skonto", new RabattWandler().Wandle<Rabf>(new List<Prap> { prap }, "L").Single().rabf_bez);
+        }
+
+        // Job 5
+        [Fact]
+        public void ArtikelWirdZumListenArtikel()
+        {
+            var preise = new ObservableCollection<PreisPosition> { Preis(0, 7), Preis(0, 4) };
+            var artikel = new Artikeldaten
+            {
+                Grunddaten = new Agru { agru_anr = "12345", agru_libez = "Sneaker X", agru_key_agru = 4711, agru_key_lief = 88 },
+                Ausfuehrung = new Aaus { aaus_lianr = "LX-9", aaus_key_aaus = 2 },
+                Weitere = new ArtikeldatenErgaenzungen { lief_kurz = "ACME" },
+                Artikelpreise = new Artikelpreise { Preise = preise }
+            };
+
+            var item = new InListenArtikelWandler().ErzeugeListenArtikel(artikel, new FehlerObjekt());
+            Assert.Equal(("12345", "LX-9", "Sneaker X", 4711, "ACME"), (item.Artikelnummer, item.BestellNrHersteller, item.Modell, item.ArtikelKey, item.HerstellerKurzBez));
+            var konditionen = item.Bestellkonditionen;
+            Assert.Equal((4711, (byte)2, 88, "ACME"), (konditionen.KeyAgru, konditionen.KeyAaus, konditionen.KeyLief, konditionen.Lieferant));
+            Assert.NotSame(preise, konditionen.Artikelpreise.Preise);
+            Assert.Equal(preise, konditionen.Artikelpreise.Preise);
         }
 
         // Rules: ekNetto 80, ekBrutto 100; KalkulationSucher's default markup of each kind is neutral.
