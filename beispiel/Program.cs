@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 using GlobaleDefinitionen;
+using GlobaleDefinitionen.Artikelverwaltung;
 
 namespace Beispiel
 {
@@ -18,6 +19,23 @@ namespace Beispiel
             Console.WriteLine("1. VK Soll 50, VK Redu 60: " + vk.Error);
             vk.arvk_vk_redu = 40m;
             Console.WriteLine("   VK Soll 50, VK Redu 40: " + (vk.Error.Length == 0 ? "gueltig" : vk.Error));
+
+            // 2. A price position recalculated through PreisBerechnerErzeuger after a discount is entered.
+            var erzeuger = new PreisBerechnerErzeuger
+            {
+                Hauswaehrung = "EUR", Kalkulationsart = KalkulationsBerechnungsart.ak_ek_brutto_kalk,
+                KleinsterMuenzwert = 5, RundungsArt = Rundungsart.Aufrunden, Kurse = new List<Kurs>()
+            };
+            var preis = new PreisPosition
+            {
+                Ek = new Arek { arek_ek_waer = "EUR", arek_ek_lief = 100m, arek_brutto = 100m, arek_kosten = 5m, arek_netto = 105m, arek_kurs = 1m, arek_ab = DateTime.Today },
+                Vk = new Arvk { arvk_vk_soll = 199.95m, arvk_ab = DateTime.Today }
+            };
+            erzeuger.Erzeuge(preis, ElementStatus.Unveraendert, meldung => { });
+            preis.Ek.arek_rabatt = 20m;
+            Console.WriteLine("2. EK brutto 100, Kosten 5, Rabatt 20 %: EK netto {0}", preis.Ek.arek_netto);
+            preis.Vk.arvk_aufs = 2.3333m;
+            Console.WriteLine("   Kalkulation 2,3333: VK Soll {0} (auf 5 Cent aufgerundet), Kalkulation {1}", preis.Vk.arvk_vk_soll, preis.Vk.arvk_aufs);
 
             // 3. ArtikelVergleicher finds the changed fields of an article against its saved state.
             var gespeichert = new Artikeldaten { Grunddaten = new Agru(), Ausfuehrung = new Aaus { aaus_farbe = "12" }, Attribute = new Attr { attr_tls = 1 } };
