@@ -133,6 +133,43 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal((true, false, "", 0), (artikel.Attribute.attr_oss, artikel.Attribute.attr_zalando, artikel.Grunddaten.agru_anr, artikel.Preise.Count));
         }
 
+        // ---- Job 11: article validation ----
+
+        [Fact]
+        public void ArtikeldatenPruefungMeldetFehlendeStammdatenUndGenutzteGroessenAusserhalbDesIndex()
+        {
+            var artikel = NeuerArtikel();
+            var pruefung = new ArtikeldatenPruefung();
+
+            Assert.False(pruefung.SindDieDatenValide(artikel, null, null));
+            Assert.Equal(new[] { "KeineArtNr", "KeineSaison", "KeinHersteller", "KeinGroessengang", "KeineWarengruppe", "KeineMwst" }.Select(Res),
+                         pruefung.Fehler.Fehlermeldungen.Select(f => f.Fehlermeldung));
+            Assert.Contains("agru_anr", pruefung.FehlerhafteFelder);
+            Assert.Equal(new[] { Res("KeineSaison") }, pruefung.FuehrePruefungenDurch(artikel, "agru_key_saison").Fehlermeldungen.Select(f => f.Fehlermeldung));
+
+            var g = artikel.Grunddaten;
+            (g.agru_anr, g.agru_key_saison, g.agru_key_lief, g.agru_gg, g.agru_warengrp, g.agru_key_mwkz) = ("4711", (short)1, 3, "35-42", "100", (short)1);
+            artikel.Ausfuehrung.aaus_min_index = 2;
+            artikel.Ausfuehrung.aaus_max_index = 5;
+            Assert.True(pruefung.SindDieDatenValide(artikel, 2, 5));
+            Assert.False(pruefung.SindDieDatenValide(artikel, 1, 7));
+            Assert.Equal(new[] { "MaxIndexKleinerGenutzteGroesse", "MinIndexGroesseGenutzteGroesse" }.Select(Res), pruefung.Fehler.Fehlermeldungen.Select(f => f.Fehlermeldung));
+            Assert.Contains("aaus_max_index", pruefung.FehlerhafteFelder);
+        }
+
+        [Fact]
+        public void ArtikelPruefungVerlangtAlleTeileUndPreise()
+        {
+            IArtikelPruefung pruefung = new ArtikelPruefung();
+            var artikel = NeuerArtikel();
+
+            Assert.Equal(new[] { Res("Die_Preise_duerfen_nicht_leer_sein") }, pruefung.Pruefe(artikel).Fehlermeldungen.Select(f => f.Fehlermeldung));
+            artikel.Grunddaten = null;
+            artikel.Artikelpreise.Preise = null;
+            Assert.Equal(new[] { "Die_Artikelgrunddaten_duerfen_nicht_null_sein", "Die_Preise_duerfen_nicht_null_sein" }.Select(Res),
+                         pruefung.Pruefe(artikel).Fehlermeldungen.Select(f => f.Fehlermeldung));
+        }
+
         [Fact]
         public void AnzeigetextUndSeinLoeschen()
         {
