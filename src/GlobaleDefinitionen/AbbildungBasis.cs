@@ -19,6 +19,7 @@ namespace GlobaleDefinitionen
         private ElementStatus _Status;
         private bool _Ausgewaehlt;
         private bool _NichtAusgewaehlt;
+        private bool _WirdDeserialisiert;
 
         public event PropertyChangedEventHandler PropertyChanged;
 
@@ -127,6 +128,22 @@ namespace GlobaleDefinitionen
             }
         }
 
+        /// <summary>
+        /// While the serializer fills the element, its members arrive after the Status they carry,
+        /// so they mark no change.
+        /// </summary>
+        [OnDeserializing]
+        private void _BeginneDeserialisierung(StreamingContext kontext)
+        {
+            _WirdDeserialisiert = true;
+        }
+
+        [OnDeserialized]
+        private void _BeendeDeserialisierung(StreamingContext kontext)
+        {
+            _WirdDeserialisiert = false;
+        }
+
         public void SetzeAusgewaehltOhnePropertyChanged(bool ausgewaehlt)
         {
             _Ausgewaehlt = ausgewaehlt;
@@ -159,7 +176,7 @@ namespace GlobaleDefinitionen
                 return;
             }
             feld = wert;
-            if (_Status == ElementStatus.Unveraendert && !_IstVonAenderungserkennungAusgenommen(propertyName))
+            if (_Status == ElementStatus.Unveraendert && !_WirdDeserialisiert && !_IstVonAenderungserkennungAusgenommen(propertyName))
             {
                 Status = ElementStatus.Geaendert;
             }

@@ -50,10 +50,8 @@ namespace GlobaleDefinitionen
                 _Ergebnis = Kalkulationen.OrderBy(x => x.BisEk).FirstOrDefault(x => x.BisEk >= _Ek && x.Lieferant == Lieferant && string.IsNullOrEmpty(x.Warengruppe));
             }
 
-            if (_Ergebnis == null)
+            if (_Ergebnis == null && Warengruppe != null)
             {
-                // With a null Warengruppe this calls Left on null, unlike the guarded first
-                // search.
                 _Ergebnis = Kalkulationen.OrderBy(x => x.BisEk).FirstOrDefault(x => x.BisEk >= _Ek && x.Lieferant == 0 && x.Warengruppe == Warengruppe.Left(1));
             }
 

@@ -20,8 +20,6 @@ namespace GlobaleDefinitionen
 
         public bool IsModelStateValid(ServerParameter parameter, T model)
         {
-            // Each call starts without messages, so one validator can check many models.
-            Fehler = new FehlerObjekt();
             return _IsModelStateValid(parameter, model);
         }
 

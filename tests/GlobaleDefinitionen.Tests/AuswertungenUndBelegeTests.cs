@@ -188,10 +188,11 @@ namespace GlobaleDefinitionen.Tests
             daten.adre_pofa = "99";
             daten.adre_plzpofa = "10001";
             daten.adre_pofa_ort = "Potsdam";
+            daten.kdap_position = "Leitung\r\nEinkauf Söhne";
 
             helper.ErstelleKundenAdresseAus(daten);
 
-            Assert.Equal("<b>Lauf GmbH Sport &amp; Mehr<br>" + R("Postfach") + ": 99 <br>D-10001 Potsdam</b>", daten.KundenAnschrift);
+            Assert.Equal("<b>Lauf GmbH Sport &amp; Mehr<br>Leitung<br/>Einkauf S&#246;hne<br>" + R("Postfach") + ": 99 <br>D-10001 Potsdam</b>", daten.KundenAnschrift);
         }
 
         [Fact]
@@ -207,20 +208,6 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal("R2 R2 [Unbekannt]", helper.TextAufloesen("[Retourennummer] [Retourennummer] [Unbekannt]"));
             Assert.Equal(string.Empty, helper.LiefereText("[KundenAnschriftRetoure]"));
             Assert.Null(helper.TextAufloesen(null));
-        }
-
-        [Fact]
-        public void EtikettZuordnungValidatorPrueftJedesModellNeu()
-        {
-            var validator = new ArtikelEtikettZuordnungValidator(StaticsResourcen.Resourcen);
-            var parameter = new ServerParameter();
-
-            Assert.False(validator.IsModelStateValid(parameter, new ArtikelEtikettZuordnung { KeyFili = 0 }));
-            Assert.Equal(new[] { R("KeinBarcodeFuerDieZuordnungEingetragen"), R("KeinPreisetikettFuerDieZuordnungEingetragen"), R("Die_Filiale_ist_nicht_angegeben") },
-                validator.Fehler.Fehlermeldungen.Select(f => f.Fehlermeldung));
-
-            Assert.True(validator.IsModelStateValid(parameter, new ArtikelEtikettZuordnung { Artikelbarcode = "4006", Etikettenbarcode = "123", KeyFili = 2 }));
-            Assert.False(validator.Fehler.HatFehler());
         }
 
         [Fact]

@@ -32,6 +32,10 @@ namespace GlobaleDefinitionen.Tests
             arvk.arvk_vk_akt = 10m;
             Assert.Empty(namen);
             Assert.Equal(ElementStatus.Unveraendert, arvk.Status);
+            var kopie = new ObjektKopierer().KopiereObjekt(arvk);
+            Assert.Equal(ElementStatus.Unveraendert, kopie.Status);
+            kopie.arvk_vk_akt = 11m;
+            Assert.Equal(ElementStatus.Geaendert, kopie.Status);
 
             arvk.arvk_vk_akt = 12m;
             Assert.Equal(12m, arvk.arvk_vk_akt);

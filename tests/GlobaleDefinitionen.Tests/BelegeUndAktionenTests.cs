@@ -187,6 +187,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(30.00m, pma.Preisverlust);
             var mpa = new MpaPreismodulArtikel { mpap_vk_soll = 19.99m, mpap_vk_neu = 14.99m, mpap_bestand = 3.7m };
             Assert.Equal(15.00m, mpa.Preisverlust);
+            Assert.Equal(string.Empty, mpa.FormatierteArtikelNr);
 
             var aktion = new PmaAktion { Positionen = new List<PreismodulArtikel> { pma, new PreismodulArtikel() } };
             aktion.TrageKeyPmakInPositionenEin(42);

@@ -118,6 +118,8 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(42.42m, regel.HoleVkMond(49.90m));
             Assert.Equal(2.0m, sucher.SucheVkKalkulationenFuer(1000, 200).Kalkulation);
             Assert.Equal(100m, sucher.SucheVkKalkulationenFuer(1000, 10000).Kalkulation);
+            sucher.Warengruppe = null;
+            Assert.Equal(2.0m, sucher.SucheVkKalkulationenFuer(1000, 60).Kalkulation);
         }
 
         // Job 4
@@ -245,6 +247,12 @@ namespace GlobaleDefinitionen.Tests
             standard.Ek.arek_brutto = 120;
             Assert.Equal(120m, controller.PreisListe[2].Ek.arek_brutto);
             Assert.Equal(125m, controller.PreisListe[2].Ek.arek_netto);
+
+            controller.AenderungWaehrungUebernehmen("EUR", "USD");
+            Assert.Equal("USD 132.00 120 USD 110.00 100 USD 132.00 120 USD 110.00 100",
+                string.Join(" ", controller.PreisListe.Select(p => p.Ek.arek_ek_waer + " " + p.Ek.arek_ek_lief + " " + p.Ek.arek_brutto)));
+            standard.Ek.arek_ek_lief = 110;
+            Assert.Equal(100m, controller.PreisListe[2].Ek.arek_brutto);
 
             controller.LoeschePreis(controller.PreisListe[2]);
             Assert.Equal(5, abfrage);

@@ -36,7 +36,7 @@ namespace ElvoNex.GlobaleDefinitionen
         Fehler.Add(_Uebersetze(parameter.Sprache, "Die_Filiale_ist_nicht_angegeben"), null);
       }
 
-      // Valid only if these checks added no message.
+      // Valid only if no message was added by these checks or earlier ones in Fehler.
       return !Fehler.HatFehler();
     }
   }

@@ -180,8 +180,10 @@ namespace GlobaleDefinitionen.Artikelverwaltung
 
 		private void _AktualisiereEk(PreisPosition standardPreis, PreisPosition preisPosition)
 		{
-			// Only supplier, gross, net, cost and discount values are copied; start date, currency
-			// and active flag of the branch price stay as they are.
+			// Currency, supplier, gross, net, cost and discount values are copied, the currency
+			// before the supplier price it belongs to; start date and active flag of the branch
+			// price stay as they are.
+			preisPosition.Ek.arek_ek_waer = standardPreis.Ek.arek_ek_waer;
 			preisPosition.Ek.arek_ek_lief = standardPreis.Ek.arek_ek_lief;
 			preisPosition.Ek.arek_brutto = standardPreis.Ek.arek_brutto;
 			preisPosition.Ek.arek_netto = standardPreis.Ek.arek_netto;

@@ -1,6 +1,5 @@
 using System;
 using System.Linq;
-using System.Net;
 using System.Text;
 
 namespace GlobaleDefinitionen.Extensions
@@ -30,7 +29,7 @@ namespace GlobaleDefinitionen.Extensions
         /// </summary>
         public static string FormatiereArtikelnummer(this string artikelnummer)
         {
-            return (artikelnummer ?? string.Empty).Trim().PadLeft(ArtikelnummerStellen, '0');
+            return artikelnummer == null ? string.Empty : artikelnummer.Trim().PadLeft(ArtikelnummerStellen, '0');
         }
 
         /// <summary>
@@ -55,9 +54,29 @@ namespace GlobaleDefinitionen.Extensions
             return ergebnis.Append(wert.Substring(index)).ToString();
         }
 
+        /// <summary>
+        /// Turns the ampersand and every character beyond ASCII into an HTML character reference;
+        /// markup such as the line breaks of WandleZeilenUmbruchInHtmlZeichenFuer stays.
+        /// </summary>
         public static string WandleSonderZeichenInHtmlZeichenFuer(this string text)
         {
-            return WebUtility.HtmlEncode(text ?? string.Empty);
+            var ergebnis = new StringBuilder();
+            foreach (var zeichen in (text ?? string.Empty).EnumerateRunes())
+            {
+                if (zeichen.Value == '&')
+                {
+                    ergebnis.Append("&amp;");
+                }
+                else if (zeichen.Value > 127)
+                {
+                    ergebnis.Append("&#").Append(zeichen.Value).Append(';');
+                }
+                else
+                {
+                    ergebnis.Append(zeichen);
+                }
+            }
+            return ergebnis.ToString();
         }
 
         public static string WandleZeilenUmbruchInHtmlZeichenFuer(this string text)
