@@ -16,7 +16,7 @@ namespace GlobaleDefinitionen
             Fehler = new FehlerObjekt();
         }
 
-        public FehlerObjekt Fehler { get; private set; }
+        public FehlerObjekt Fehler { get; }
 
         public bool IsModelStateValid(ServerParameter parameter, T model)
         {
