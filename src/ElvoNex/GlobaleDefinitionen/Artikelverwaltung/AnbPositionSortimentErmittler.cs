@@ -38,17 +38,17 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
 
     public void TrageSortimenteFuerEin(AnbPosition position)
     {
-      // Skips only when all three size strings are empty; if one is set, the other fields and
-      // KundenAnzeigeText must still be non-null, or Contains throws.
+      // Skips only when all three size strings are empty; null fields among the others become
+      // empty strings.
       if (_SindDieSortimenteUngueltig(position))
         return;
 
       // "@@" separates several shares of a position; without it the string is read as a single
       // share.
-      position.SortimentDesAdv = (position.SortimentDesAdv.Contains("@@")) ? _ErmittleSortiment(position.SortimentDesAdv) : _ErmittleEinzelnesSortiment(position.SortimentDesAdv);
-      position.SortimentGd = (position.SortimentGd.Contains("@@")) ? _ErmittleSortiment(position.SortimentGd) : _ErmittleEinzelnesSortiment(position.SortimentGd);
-      position.SortimentOffen = (position.SortimentOffen.Contains("@@")) ? _ErmittleSortiment(position.SortimentOffen) : _ErmittleEinzelnesSortiment(position.SortimentOffen);
-      position.KundenAnzeigeText = (position.KundenAnzeigeText.Contains("@@")) ? _ErmittleKundenAnzeigeText(position.KundenAnzeigeText) : _ErmittleEinzelnenKundenAnzeigeText(position.KundenAnzeigeText);
+      position.SortimentDesAdv = (position.SortimentDesAdv != null && position.SortimentDesAdv.Contains("@@")) ? _ErmittleSortiment(position.SortimentDesAdv) : _ErmittleEinzelnesSortiment(position.SortimentDesAdv);
+      position.SortimentGd = (position.SortimentGd != null && position.SortimentGd.Contains("@@")) ? _ErmittleSortiment(position.SortimentGd) : _ErmittleEinzelnesSortiment(position.SortimentGd);
+      position.SortimentOffen = (position.SortimentOffen != null && position.SortimentOffen.Contains("@@")) ? _ErmittleSortiment(position.SortimentOffen) : _ErmittleEinzelnesSortiment(position.SortimentOffen);
+      position.KundenAnzeigeText = (position.KundenAnzeigeText != null && position.KundenAnzeigeText.Contains("@@")) ? _ErmittleKundenAnzeigeText(position.KundenAnzeigeText) : _ErmittleEinzelnenKundenAnzeigeText(position.KundenAnzeigeText);
     }
 
     private bool _SindDieSortimenteUngueltig(AnbPosition position)
