@@ -90,6 +90,7 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
                 decimal summewareneinsatz = Menge.Sum(m => m.Wareneinsatz);
                 _SummeMenge = Math.Round(_KennzahlenBerechner.BerechneAqUeberWareneinsatz(summeumsatz, summewareneinsatz), 0);
             }
+            OnPropertyChanged(()=>SummeMenge);
         }
 
         public decimal SummeEingabewert
@@ -103,6 +104,7 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
         private void _BerechneSummeEingabewert()
         {
             _SummeEingabewert = Vorgang.ID == VorgangAuswahl.Inventurverkauf ? 0 : Menge.Sum(m => m.Eingabewert);
+            OnPropertyChanged(()=>SummeEingabewert);
         }
 
         /// <summary>
@@ -206,6 +208,7 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
         private void _BestimmeHatBewegung()
         {
             _HatBewegungen = Menge.Any(m => m.Menge != 0);
+            OnPropertyChanged(()=>HatBewegungen);
         }
 
         public override string ToString()
