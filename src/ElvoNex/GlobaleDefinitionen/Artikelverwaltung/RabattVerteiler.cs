@@ -84,9 +84,10 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
 		private void _BerechnePositonen(AnbPosition anbPosition)
 		{
 			AnbPosition anbPosition2 = _Kopiere(anbPosition);
-			// Uses the quantity of the original position; the sizes get the per-unit amount, not
-			// this line total.
-			decimal num = (decimal)anbPosition.Menge * _AnteiligeBezugskosten;
+			// Uses the quantity of the original position, the received one when no position has
+			// an ordered quantity; the sizes get the per-unit amount, not this line total.
+			int menge = _Positionen.Sum((AnbPosition x) => x.Menge) > 0 ? anbPosition.Menge : anbPosition.WeMenge;
+			decimal num = (decimal)menge * _AnteiligeBezugskosten;
 			_VerteilteBezugskosten += num;
 			foreach (AnbPositionGroesse groesse in anbPosition2.Groessen)
 			{
