@@ -145,7 +145,7 @@ namespace ElvoNex.GlobaleDefinitionen.Artikelverwaltung
         private decimal _ErmittleNaechstePassendeMenge()
         {
             _KleinsterRest = _VpeListe[0] - 1;
-            var menge = _Menge;
+            var menge = _KleinsterRest != 0 ? Math.Floor(_Menge) : _Menge;
             while (_KleinsterRest != 0)
             {
                 _KalkuliereRest(++menge, 0);
