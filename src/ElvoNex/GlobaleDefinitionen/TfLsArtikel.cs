@@ -139,7 +139,7 @@ namespace ElvoNex.GlobaleDefinitionen
                 hashCode = ( hashCode * 397 ) ^ KeyAgru;
                 hashCode = ( hashCode * 397 ) ^ ( Lagerplatz != null ? Lagerplatz.GetHashCode() : 0 );
                 hashCode = ( hashCode * 397 ) ^ ( Bildname != null ? Bildname.GetHashCode() : 0 );
-                hashCode = ( hashCode * 397 ) ^ ( Groessen != null ? Groessen.GetHashCode() : 0 );
+                hashCode = ( hashCode * 397 ) ^ ( Groessen != null ? Groessen.Count : 0 );
                 hashCode = ( hashCode * 397 ) ^ GesamtMenge;
                 hashCode = ( hashCode * 397 ) ^ GesamtOffen;
                 hashCode = ( hashCode * 397 ) ^ ( IposBarcode != null ? IposBarcode.GetHashCode() : 0 );
