@@ -59,14 +59,14 @@ namespace ElvoNex.Implementationen.Artikelverwaltung.Buchungen
     }
 
     /// <summary>
-    /// Hashes the list by reference, not by content, so two equal instances with distinct lists can
-    /// hash differently.
+    /// Hashes the list by content, independent of order and duplicates, so equal instances with
+    /// distinct lists hash alike.
     /// </summary>
     public override int GetHashCode()
     {
       unchecked
       {
-        return ((Groesse != null ? Groesse.GetHashCode() : 0) * 397) ^ (Zielfilialen != null ? Zielfilialen.GetHashCode() : 0);
+        return ((Groesse != null ? Groesse.GetHashCode() : 0) * 397) ^ (Zielfilialen != null ? Zielfilialen.Distinct().Aggregate(0, (h, f) => h ^ f.GetHashCode()) : 0);
       }
     }
   }
