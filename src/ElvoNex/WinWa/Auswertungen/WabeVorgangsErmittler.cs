@@ -35,11 +35,11 @@ namespace ElvoNex.WinWa.Auswertungen {
 				return;
 
 			// SingleOrDefault throws when more than one candidate matches, so entries sharing
-			// BuchArt and BestandsArt must split by sign. A zero quantity passes both sign tests,
-			// so a zero row with a negative and a positive candidate throws.
+			// BuchArt and BestandsArt must split by sign. A zero quantity counts as non-negative,
+			// so it matches only the positive candidate.
 			var gefundenerVorgang = vorgaengeListe.SingleOrDefault(
 				v => {
-					if ( v.VorzeichenBeruecksichtigen && v.Negativ && wabeListenZeile.bkor_menge <= 0 ||
+					if ( v.VorzeichenBeruecksichtigen && v.Negativ && wabeListenZeile.bkor_menge < 0 ||
 					     v.VorzeichenBeruecksichtigen && !v.Negativ && wabeListenZeile.bkor_menge >= 0 ||
 					     !v.VorzeichenBeruecksichtigen )
 						return true;
