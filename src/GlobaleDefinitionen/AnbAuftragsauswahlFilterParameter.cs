@@ -71,15 +71,14 @@ namespace GlobaleDefinitionen
         return false;
       if (ReferenceEquals(this, other))
         return true;
-      // Gtin is not part of equality. Two filters that differ only in Gtin are equal and hash the
-      // same.
+      // Gtin is part of equality. Two filters that differ only in Gtin are not equal.
       return KeyLief == other.KeyLief && KeyAgru == other.KeyAgru && KeySaison == other.KeySaison
              && KeyDisposaison == other.KeyDisposaison && KeyFili == other.KeyFili
              && string.Equals(Belegnummer, other.Belegnummer) && string.Equals(Bestellnummer, other.Bestellnummer)
              && LieferterminVon.Equals(other.LieferterminVon) && LieferterminBis.Equals(other.LieferterminBis)
              && Wareneingang.Equals(other.Wareneingang) && string.Equals(Modell, other.Modell) && Status == other.Status
              && AlleArtikelAnzeigen.Equals(other.AlleArtikelAnzeigen) && NurOffeneDesAdvAnzeigen.Equals(other.NurOffeneDesAdvAnzeigen)
-             && NurStatusUngeprueft.Equals(other.NurStatusUngeprueft);
+             && NurStatusUngeprueft.Equals(other.NurStatusUngeprueft) && string.Equals(Gtin, other.Gtin);
         
     }
     /// <summary>
@@ -106,7 +105,7 @@ namespace GlobaleDefinitionen
     {
       unchecked
       {
-        // The hash uses the same members as Equals, so Gtin stays out of it. Null strings and
+        // The hash uses the same members as Equals, Gtin included. Null strings and
         // nullables contribute 0.
         int hashCode = KeyLief;
         hashCode = (hashCode * 397) ^ KeyAgru;
@@ -123,6 +122,7 @@ namespace GlobaleDefinitionen
         hashCode = (hashCode * 397) ^ AlleArtikelAnzeigen.GetHashCode();
         hashCode = (hashCode * 397) ^ NurOffeneDesAdvAnzeigen.GetHashCode();
         hashCode = (hashCode * 397) ^ NurStatusUngeprueft.GetHashCode();
+        hashCode = (hashCode * 397) ^ (Gtin != null ? Gtin.GetHashCode() : 0);
         return hashCode;
       }
     }
