@@ -69,10 +69,9 @@ namespace GlobaleDefinitionen
     {
       unchecked
       {
-        // Hashes list references, not contents, so lists that IstGleich treats as equal can still
-        // hash differently.
-        var hashCode = (WeBuchungen != null ? WeBuchungen.GetHashCode() : 0);
-        hashCode = (hashCode * 397) ^ (DispoMinusBuchungen != null ? DispoMinusBuchungen.GetHashCode() : 0);
+        // Hashes list counts, not references, so lists that IstGleich treats as equal hash alike.
+        var hashCode = (WeBuchungen != null ? WeBuchungen.Count : 0);
+        hashCode = (hashCode * 397) ^ (DispoMinusBuchungen != null ? DispoMinusBuchungen.Count : 0);
         hashCode = (hashCode * 397) ^ SaisonFortSchreiben.GetHashCode();
         hashCode = (hashCode * 397) ^ VerteilungDurchfuehren.GetHashCode();
         hashCode = (hashCode * 397) ^ KeyVert;
