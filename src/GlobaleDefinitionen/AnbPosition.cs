@@ -393,11 +393,11 @@ namespace GlobaleDefinitionen
             get { return _Groessen; }
             set
             {
-                // The cached texts are cleared before the new list is stored so that the next read
+                // The cached texts are cleared after the new list is stored so that the next read
                 // rebuilds them from the new sizes; the notifications afterwards tell bound views
                 // to read them again. KundenAnzeigeText keeps its old value.
-                _SetzeAbhaengigeTexteZurueck();
                 CheckPropertyChanged("Groessen", ref _Groessen, ref value);
+                _SetzeAbhaengigeTexteZurueck();
                 OnPropertyChanged(() => MinUndMaxGroesse);
                 OnPropertyChanged(() => SortimentGd);
                 OnPropertyChanged(() => SortimentOffen);
@@ -949,8 +949,8 @@ namespace GlobaleDefinitionen
 
         /// <summary>
         /// Combines the same fields as Equals with the multiply-by-397 and XOR scheme; unchecked
-        /// lets the int wrap on overflow. The size list contributes its reference hash, while
-        /// Equals compares its contents. All fields are mutable, so changing a position while it is
+        /// lets the int wrap on overflow. The size list contributes an order-independent hash of its
+        /// distinct entries, matching Equals. All fields are mutable, so changing a position while it is
         /// a key in a hash set or dictionary loses it.
         /// </summary>
         public override int GetHashCode()
@@ -1023,7 +1023,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_Paketnummer != null ? _Paketnummer.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_Waehrung != null ? _Waehrung.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _DesAdvStatus.GetHashCode();
-                hashCode = (hashCode * 397) ^ (_Groessen != null ? _Groessen.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (_Groessen != null ? _Groessen.Distinct().Aggregate(0, (h, g) => h ^ (g != null ? g.GetHashCode() : 0)) : 0);
                 hashCode = (hashCode * 397) ^ _RechnungsDatum.GetHashCode();
                 hashCode = (hashCode * 397) ^ (_MinUndMaxGroesse != null ? _MinUndMaxGroesse.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _KeyVert.GetHashCode();
