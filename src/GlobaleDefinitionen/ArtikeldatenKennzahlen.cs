@@ -187,24 +187,21 @@ namespace GlobaleDefinitionen
     public decimal Kennzahlen_Profitability
     {
       get { return _KennzahlenProfitability; }
-      // The change notification uses "KennzahlenProfitability", not the property name
-      // Kennzahlen_Profitability, so bindings to the property are not notified; the same applies
-      // to Tor, ProfitValue and Profit.
-      set { CheckPropertyChanged("KennzahlenProfitability", ref _KennzahlenProfitability, ref value); }
+      set { CheckPropertyChanged("Kennzahlen_Profitability", ref _KennzahlenProfitability, ref value); }
     }
 
     [DataMember(EmitDefaultValue = false)]
     public decimal Kennzahlen_Tor
     {
       get { return _KennzahlenTor; }
-      set { CheckPropertyChanged("KennzahlenTor", ref _KennzahlenTor, ref value); }
+      set { CheckPropertyChanged("Kennzahlen_Tor", ref _KennzahlenTor, ref value); }
     }
 
     [DataMember(EmitDefaultValue = false)]
     public decimal Kennzahlen_ProfitValue
     {
       get { return _KennzahlenProfitValue; }
-      set { CheckPropertyChanged("KennzahlenProfitValue", ref _KennzahlenProfitValue, ref value); }
+      set { CheckPropertyChanged("Kennzahlen_ProfitValue", ref _KennzahlenProfitValue, ref value); }
     }
 
     [DataMember(EmitDefaultValue = false)]
@@ -218,7 +215,7 @@ namespace GlobaleDefinitionen
     public decimal Kennzahlen_Profit
     {
       get { return _KennzahlenProfit; }
-      set { CheckPropertyChanged("KennzahlenProfit", ref _KennzahlenProfit, ref value); }
+      set { CheckPropertyChanged("Kennzahlen_Profit", ref _KennzahlenProfit, ref value); }
     }
 
     [DataMember(EmitDefaultValue = false)]
