@@ -37,7 +37,7 @@ namespace GlobaleDefinitionen {
                 if(errorRedu) {
                     fehler.Add(Resourcen.Resourcen["Der_VK_Redu_darf_nicht_kleiner_als_0_sein"]);
                 }
-                // The reduced price must be below the target price, unless both are 0 or missing.
+                // The reduced price must be below the target price, unless there is no target price.
                 var isNotValid = _IstDerReduzierteVerkaufpreisNichtGueltig(element);
                 if(isNotValid) {
                     fehler.Add(Resourcen.Resourcen["Der_VK_Redu_muss_kleiner_als_VK_Soll_sein"]);
@@ -65,8 +65,8 @@ namespace GlobaleDefinitionen {
         }
 
         private bool _IstDerReduzierteVerkaufpreisNichtGueltig(Arvk element) {
-            // A reduced price of 0 with no target price is accepted.
-            if(element.arvk_vk_redu == 0 && (element.arvk_vk_soll == 0 || element.arvk_vk_soll == null))
+            // Any reduced price is accepted when there is no target price.
+            if(element.arvk_vk_soll == 0 || element.arvk_vk_soll == null)
                 return false;
 
             return element.arvk_vk_redu >= element.arvk_vk_soll;
