@@ -78,21 +78,39 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// This covers the same members as Equals. The lists contribute their own GetHashCode, and
-        /// null members count as 0.
+        /// This covers the same members as Equals. The lists contribute an order-independent hash of
+        /// their distinct elements, and null members count as 0.
         /// </summary>
         public override int GetHashCode()
         {
             unchecked
             {
                 var hashCode = (Kopf != null ? Kopf.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Positionen != null ? Positionen.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Groessen != null ? Groessen.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Sortimente != null ? Sortimente.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ _ListenHash(Positionen);
+                hashCode = (hashCode*397) ^ _ListenHash(Groessen);
+                hashCode = (hashCode*397) ^ _ListenHash(Sortimente);
                 hashCode = (hashCode*397) ^ KeyFiliUnverteilteDispo;
                 hashCode = (hashCode*397) ^ IstAuftragsSplitting.GetHashCode();
                 hashCode = (hashCode*397) ^ (LieferantenAuftragsNr != null ? LieferantenAuftragsNr.GetHashCode() : 0);
                 return hashCode;
+            }
+        }
+
+        private static int _ListenHash<T>(IList<T> liste)
+        {
+            if (liste == null)
+            {
+                return 0;
+            }
+
+            unchecked
+            {
+                var hash = 0;
+                foreach (var element in liste.Distinct())
+                {
+                    hash += element != null ? element.GetHashCode() : 0;
+                }
+                return hash;
             }
         }
 
