@@ -355,13 +355,13 @@ namespace GlobaleDefinitionen
       // Null once the receipt is done. Otherwise it gives whole days until the earliest return
       // date, negative when overdue and truncated toward zero. For example, 1 day 23 hours left
       // gives 1.
-      get { return (BonStatus == StaticsResourcen.Resourcen["Erledigt"]) ? new int?() : (int)(Rueckgabedatum - DateTime.Now).Days; }
+      get { return (BonStatus == StaticsResourcen.Resourcen["Erledigt"] || !Positionen.Any()) ? new int?() : (int)(Rueckgabedatum - DateTime.Now).Days; }
     }
     [IgnoreDataMember]
     public string DruckFaellig
     {
       // Fixed width of 7 for printing. Done receipts get a left-aligned short label, the rest a
-      // right-aligned day count, so Faellig is never null on that branch.
+      // right-aligned day count, which is blank only for a receipt without positions.
       get { return (BonStatus == StaticsResourcen.Resourcen["Erledigt"]) ? StaticsResourcen.Resourcen["Erledig_Kurz"].PadRight(7) : Faellig.ToString().PadLeft(7); }
     }
 
@@ -456,7 +456,8 @@ namespace GlobaleDefinitionen
 
     private void _SetzeAbgewaehlt()
     {
-      Positionen.Each(p => p.Ausgewaehlt = this.Ausgewaehlt);
+      var ausgewaehlt = this.Ausgewaehlt;
+      Positionen.Each(p => p.Ausgewaehlt = ausgewaehlt);
     }
 
     private void _InitialisierePositionen()
