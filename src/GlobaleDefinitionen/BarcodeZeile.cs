@@ -71,10 +71,8 @@ namespace GlobaleDefinitionen
         {
             if (ReferenceEquals(null, other)) return false;
             if (ReferenceEquals(this, other)) return true;
-            // Compares the barcode collections by content through IstGleich, while GetHashCode
-            // hashes the collection reference. Two rows that are equal here can therefore land in
-            // different hash buckets, so keying a dictionary or set by BarcodeZeile depends on
-            // both rows sharing the same collection instance.
+            // Compares the barcode collections by content through IstGleich; GetHashCode leaves
+            // the collections out, so rows that are equal here always share a hash code.
             return _Barcodes.IstGleich(other._Barcodes) && string.Equals(Groesse, other.Groesse) && AeanKeyAgru == other.AeanKeyAgru && AeanKeyAaus == other.AeanKeyAaus && AeanPosRef == other.AeanPosRef && Mandant == other.Mandant;
         }
 
@@ -92,7 +90,7 @@ namespace GlobaleDefinitionen
         {
             unchecked
             {
-                var hashCode = (_Barcodes != null ? _Barcodes.GetHashCode() : 0);
+                var hashCode = 0; // barcode content is compared in Equals only
                 hashCode = (hashCode*397) ^ (Groesse != null ? Groesse.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ AeanKeyAgru;
                 hashCode = (hashCode*397) ^ AeanKeyAaus.GetHashCode();
