@@ -419,8 +419,8 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// Every set is listed here, unlike the sizes, so the two strings line up only when every
-        /// set has size data; a set without Bpag throws.
+        /// Sets without Bpag are skipped, as sets without size data are for the sizes, so the two
+        /// strings line up only when every set has both.
         /// </summary>
         private String _ErmittelEkNettos()
         {
@@ -430,6 +430,9 @@ namespace GlobaleDefinitionen
 
             foreach (var sortiment in Sortimente)
             {
+                if( sortiment.Bpag == null )
+                    continue;
+
                 if (!String.IsNullOrEmpty(eknettos))
                 {
                     eknettos += ", ";
