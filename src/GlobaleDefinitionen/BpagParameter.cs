@@ -48,8 +48,8 @@ namespace GlobaleDefinitionen
         return true;
       }
 
-      // KeyWpags is compared through IstGleich; GetHashCode hashes the list reference, so equal
-      // instances built with separate lists will in general hash differently.
+      // KeyWpags is compared through IstGleich; GetHashCode leaves the list out, so equal
+      // instances built with separate lists hash alike.
       var result = this.KeyWpags.IstGleich(other.KeyWpags) && this.BestNr == other.BestNr && this.KeyAgru == other.KeyAgru && this.KeyAaus == other.KeyAaus && this.LfdNr == other.LfdNr && this.KeyFili == other.KeyFili;
       return result;
     }
@@ -78,7 +78,7 @@ namespace GlobaleDefinitionen
     {
       unchecked
       {
-        var hashCode = this.KeyWpags != null ? this.KeyWpags.GetHashCode() : 0;
+        var hashCode = 0;
         hashCode = (hashCode * 397) ^ this.BestNr;
         hashCode = (hashCode * 397) ^ this.KeyAgru;
         // byte and short are hashed through GetHashCode; the int fields are xor-ed in directly.
