@@ -42,9 +42,11 @@ namespace GlobaleDefinitionen
             return
                 this.BestellNummer == other.BestellNummer 
                 && this.Liefertermin.Equals(other.Liefertermin)
-                && this.DruckVorgabe.Lieferschein == other.DruckVorgabe.Lieferschein 
-                && this.DruckVorgabe.Karteikarte == other.DruckVorgabe.Karteikarte
-                && this.DruckVorgabe.Etikett == other.DruckVorgabe.Etikett;
+                && (ReferenceEquals(this.DruckVorgabe, other.DruckVorgabe)
+                    || (this.DruckVorgabe != null && other.DruckVorgabe != null
+                        && this.DruckVorgabe.Lieferschein == other.DruckVorgabe.Lieferschein 
+                        && this.DruckVorgabe.Karteikarte == other.DruckVorgabe.Karteikarte
+                        && this.DruckVorgabe.Etikett == other.DruckVorgabe.Etikett));
         }
 
         /// <summary>
