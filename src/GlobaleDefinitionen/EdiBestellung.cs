@@ -317,9 +317,8 @@ namespace GlobaleDefinitionen
             // With no collection the hash is 0.
             if (Positionen == null)
                 return 0;
-            // This hash is the collection's reference hash, so two orders that are equal by
-            // content can hash differently; only the same collection instance gives the same hash.
-            return Positionen.GetHashCode();
+            // The hash combines the distinct positions independent of order, matching Equals.
+            return Positionen.Distinct().Aggregate(0, (h, p) => h ^ (p == null ? 0 : p.GetHashCode()));
         }
 
         public static bool operator ==(EdiBestellung left, EdiBestellung right)
