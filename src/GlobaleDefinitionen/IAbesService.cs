@@ -17,6 +17,7 @@ namespace GlobaleDefinitionen
         /// <param name="parameter">Das serviceaufrufende Parameter.</param>
         /// <param name="keyLief">Key des Lieferanten, dessen Daten geholt werden sollen.</param>
         /// <returns>Die geholten Daten.</returns>
+        [OperationContract]
         IList<Abes> HoleAlleNosDaten( ServerParameter parameter, int keyLief );
 
         /// <summary>
@@ -26,6 +27,7 @@ namespace GlobaleDefinitionen
         /// <param name="keyAgru">Referenzschlüssel des Artikels</param>
         /// <param name="keyAaus">Referenzschlüssel der Ausführung</param>
         /// <returns>Filialen</returns>
+        [OperationContract]
         IList<int> ErmittleBereitsDisponierteFilialen( ServerParameter parameter, int keyAgru, byte keyAaus );
 
         /// <summary>
@@ -35,6 +37,7 @@ namespace GlobaleDefinitionen
         /// <param name="keyAgru">Referenzschlüssel des Artikels</param>
         /// <param name="keyAaus">Referenzschlüssel der Ausführung</param>
         /// <returns>Filialen</returns>
+        [OperationContract]
         IList<int> ErmittleBereitsBelieferteFilialen( ServerParameter parameter, int keyAgru, byte keyAaus );
 
         /// <summary>
@@ -44,6 +47,7 @@ namespace GlobaleDefinitionen
         /// <param name="keyAgru">Der Artikelschlüssel</param>
         /// <param name="keyAaus">Der Ausführungsschlüssel</param>
         /// <returns>Indizeskombination</returns>
+        [OperationContract]
         MinMaxIndex ErmittleMinMaxIndex( ServerParameter parameter, int keyAgru, byte keyAaus );
 
         /// <summary>
@@ -52,6 +56,7 @@ namespace GlobaleDefinitionen
         /// <param name="parameter">Serverparameter</param>
         /// <param name="keyAgru">Artikelschlüssel</param>
         /// <returns>Bestandssummen</returns>
+        [OperationContract]
         Abes ErmittleBestandssummenFuer( ServerParameter parameter, int keyAgru );
     }
 }
