@@ -44,8 +44,8 @@ namespace GlobaleDefinitionen
                 int hashCode = (RechnungsBuchungsParameter != null
                                     ? RechnungsBuchungsParameter.GetHashCode()
                                     : 0);
-                hashCode = (hashCode*397) ^ (Rechnungspositionen != null ? Rechnungspositionen.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Wareneingang != null ? Wareneingang.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Rechnungspositionen != null ? Rechnungspositionen.Count : 0);
+                hashCode = (hashCode*397) ^ (Wareneingang != null ? Wareneingang.Count : 0);
                 return hashCode;
             }
         }
