@@ -76,16 +76,11 @@ namespace GlobaleDefinitionen
             get { return _IstRechnung; }
             set
             {
-                // The stored value is set first, so the check below sees the new flag. Clearing
-                // Sortiment makes the next read rebuild the size text. The rebuilt text then uses
-                // invoice quantities (ReMenge) instead of receipt quantities (WeMenge).
+                // The stored value is set first. Clearing Sortiment makes the next read rebuild the
+                // size text, from invoice quantities (ReMenge) or receipt quantities (WeMenge) as
+                // the flag says.
                 CheckPropertyChanged("IstRechnung", ref _IstRechnung, ref value);
-                if (_IstRechnung)
-                {
-                    // Only switching to invoice mode clears the text. Switching back leaves the
-                    // invoice-based text in place until Sortiment is cleared again.
-                    Sortiment = string.Empty;
-                }
+                Sortiment = string.Empty;
             }
         }
 
@@ -649,8 +644,8 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// Built from the same fields as Equals, except that Groessen contributes the list's own
-        /// hash code. Because every field is mutable, the hash changes whenever any property
+        /// Built from the same fields as Equals, except that Groessen contributes only its element
+        /// count. Because every field is mutable, the hash changes whenever any property
         /// changes. An instance used as a dictionary key or in a hash set must not be modified
         /// while it is stored there.
         /// </summary>
@@ -675,7 +670,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_Farbe != null ? _Farbe.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_Filiale != null ? _Filiale.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _GesamtDispo;
-                hashCode = (hashCode * 397) ^ (_Groessen != null ? _Groessen.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (_Groessen != null ? _Groessen.Count : 0);
                 hashCode = (hashCode * 397) ^ (_Hersteller != null ? _Hersteller.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_Herstellerartikelnummer != null ? _Herstellerartikelnummer.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _IstRechnung.GetHashCode();
