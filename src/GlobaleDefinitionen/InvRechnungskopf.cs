@@ -187,9 +187,9 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ WareneingangsBetrag.GetHashCode();
                 hashCode = (hashCode * 397) ^ Bearbeitungsdatum.GetHashCode();
                 hashCode = (hashCode * 397) ^ RechnungsBetragInklMwst.GetHashCode();
-                // Positionen contributes its reference hash while Equals compares the lines by
-                // content.
-                hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.GetHashCode() : 0);
+                // Positionen contributes nothing to the hash, because Equals compares the lines by
+                // content and the collection reference would not match that.
+                hashCode = hashCode * 397;
                 hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
                 return hashCode;
             }
