@@ -19,7 +19,7 @@ namespace GlobaleDefinitionen
         private ElementStatus _Status;
         private bool _Ausgewaehlt;
         private bool _NichtAusgewaehlt;
-        private bool _WirdDeserialisiert;
+        protected bool _WirdDeserialisiert;
 
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -256,7 +256,7 @@ namespace GlobaleDefinitionen
             {
                 value = value == null ? (short?)0 : Math.Abs((short)value);
 
-                _Buchungsmenge = (short)((short)value > _Menge && value != null ? _Menge : (short)value);
+                _Buchungsmenge = (short)((short)value > _Menge && value != null && !_WirdDeserialisiert ? _Menge : (short)value);
 
                 OnPropertyChanged("Buchungsmenge");
                 OnPropertyChanged("BuchungsmengeMitZeroAlsNullWert");
