@@ -44,7 +44,7 @@ namespace GlobaleDefinitionen
 			unchecked
 			{
 				var erg = (this.JsonListenElemente != null ? this.JsonListenElemente.GetHashCode() : 0);
-				erg = (erg * 397) ^ (this.ListeFerg != null ? this.ListeFerg.GetHashCode() : 0);
+				erg = (erg * 397) ^ (this.ListeFerg != null ? this.ListeFerg.Count : 0);
 				erg = (erg * 397) ^ this.Mandant.GetHashCode();
 				return erg;
 			}
@@ -68,12 +68,12 @@ namespace GlobaleDefinitionen
 
 		public static bool operator ==(NosmArtikelErgebnis left, NosmArtikelErgebnis right)
 		{
-			return Equals(left, right);
+			return ReferenceEquals(left, right) || (!ReferenceEquals(left, null) && left.Equals(right));
 		}
 
 		public static bool operator !=(NosmArtikelErgebnis left, NosmArtikelErgebnis right)
 		{
-			return !Equals(left, right);
+			return !(ReferenceEquals(left, right) || (!ReferenceEquals(left, null) && left.Equals(right)));
 		}
 		#endregion
 	}
