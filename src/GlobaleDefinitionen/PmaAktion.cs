@@ -72,9 +72,9 @@ namespace GlobaleDefinitionen
             unchecked
             {
                 int hashCode = (Kopf != null ? Kopf.GetHashCode() : 0);
-                // Hashes the list reference while Equals compares contents, so equal promotions
-                // with different list instances may hash differently.
-                hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.GetHashCode() : 0);
+                // Hashes only the number of positions, since Equals compares the list contents
+                // and not the list instance.
+                hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.Count : 0);
                 hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
                 return hashCode;
             }
