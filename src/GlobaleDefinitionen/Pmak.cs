@@ -236,9 +236,10 @@ namespace GlobaleDefinitionen
                 // original exists (null or MinValue).
                 if (Status == ElementStatus.Neu)
                     _OriginalPmakBis = value;
-                else if (((_OriginalPmakBis == null || _OriginalPmakBis == DateTime.MinValue) && Anlagedatum != null && pmak_bis != null && pmak_bis.Value != DateTime.MinValue)
-                         || (pmak_bis != null && pmak_bis == DateTime.MinValue && value != DateTime.MinValue && _OriginalPmakBis == DateTime.MinValue))
+                else if ((_OriginalPmakBis == null || _OriginalPmakBis == DateTime.MinValue) && Anlagedatum != null && pmak_bis != null && pmak_bis.Value != DateTime.MinValue)
                     _OriginalPmakBis = pmak_bis;
+                else if (pmak_bis != null && pmak_bis == DateTime.MinValue && value != DateTime.MinValue && _OriginalPmakBis == DateTime.MinValue)
+                    _OriginalPmakBis = value;
 
                 else if (value != null && value != DateTime.MinValue && (_OriginalPmakBis == null || _OriginalPmakBis == DateTime.MinValue))
                    _OriginalPmakBis = value;
