@@ -67,9 +67,9 @@ namespace GlobaleDefinitionen
         {
             unchecked
             {
-                // The hash uses the list reference, not its content, so two instances equal by
-                // content can hash differently unless they share the same list.
-                int hashCode = (AkekListe != null ? AkekListe.GetHashCode() : 0);
+                // The hash uses only the list's element count, so two instances equal by content
+                // hash the same even when they hold separate lists.
+                int hashCode = (AkekListe != null ? AkekListe.Count : 0);
                 hashCode = (hashCode * 397) ^ KeyFili;
                 hashCode = (hashCode * 397) ^ Auftragsrabatt.GetHashCode();
                 hashCode = (hashCode * 397) ^ Artikelrabatt.GetHashCode();
