@@ -708,10 +708,8 @@ namespace GlobaleDefinitionen
                 _GroessenListe = value;
                 if (_GroessenListe != null)
                 {
-                    // All() is true for an empty list, so an empty list also raises these
-                    // notifications. A list with any non-zero quantity or stock raises none here.
-                    if (_GroessenListe.All(x => x.Menge == 0)) { OnPropertyChanged(() => GesamtMenge); }
-                    if (_GroessenListe.All(x => x.bestand_summe == 0)) { OnPropertyChanged(() => GesamtBestand); }
+                    OnPropertyChanged(() => GesamtMenge);
+                    OnPropertyChanged(() => GesamtBestand);
                     _GroessenListe.Each(x => x.PropertyChanged += _AktualisiereSummen);
                 }
                 OnPropertyChanged(() => GroessenListe);
