@@ -379,7 +379,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode*397) ^ (Kopf != null ? Kopf.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (Adre != null ? Adre.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (Mandanten != null ? Mandanten.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Artikel != null ? Artikel.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Artikel != null ? Artikel.Count : 0);
                 hashCode = (hashCode*397) ^ (Filiale != null ? Filiale.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (Absenderzeile != null ? Absenderzeile.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ (Anschrift != null ? Anschrift.GetHashCode() : 0);
