@@ -42,7 +42,11 @@ namespace GlobaleDefinitionen
         {
             unchecked
             {
-                return (Status * 397) ^ (RvwpKeys != null ? RvwpKeys.GetHashCode() : 0);
+                int keysHash = 0;
+                if (RvwpKeys != null)
+                    foreach (var key in new HashSet<int>(RvwpKeys))
+                        keysHash ^= key;
+                return (Status * 397) ^ keysHash;
             }
         }
 
