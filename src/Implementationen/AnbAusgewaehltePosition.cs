@@ -84,8 +84,8 @@ namespace Implementationen
     public int KeyDadk { get; set; }
 
     /// <summary>
-    /// The order of the list does not matter for equality, but GetHashCode uses the list reference.
-    /// Two equal positions with different list instances can therefore hash differently.
+    /// The order of the list does not matter for equality, and GetHashCode uses the distinct list contents
+    /// independent of their order.
     /// </summary>
     [DataMember]
     public IList<int> KeyDadpListe { get; set; }
@@ -171,8 +171,8 @@ namespace Implementationen
         hashCode = (hashCode * 397) ^ _KeyWkop;
         hashCode = (hashCode * 397) ^ _KeyWpar.GetHashCode();
         hashCode = (hashCode * 397) ^ KeyDadk;
-        // The list is hashed by reference, not by contents.
-        hashCode = (hashCode * 397) ^ (KeyDadpListe != null ? KeyDadpListe.GetHashCode() : 0);
+        // The list is hashed by its distinct contents, independent of order.
+        hashCode = (hashCode * 397) ^ (KeyDadpListe != null ? KeyDadpListe.Distinct().Aggregate(0, (h, k) => h ^ k) : 0);
         hashCode = (hashCode * 397) ^ KeyAgru;
         hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
         return hashCode;
