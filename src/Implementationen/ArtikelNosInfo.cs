@@ -131,13 +131,14 @@ namespace Implementationen
       if (ReferenceEquals(this, other)) return true;
 
       // The quantity lists are compared as sets through Contains, so order and duplicates do not
-      // matter; both lists must be non-null, otherwise this throws. OhneStartVorgang is not
+      // matter; a missing list equals only another missing list. OhneStartVorgang is not
       // compared.
       return KeyAgru == other.KeyAgru
         && KeyAaus == other.KeyAaus
         && KeyLief == other.KeyLief
-        && Mengen.All(other.Mengen.Contains)
-        && other.Mengen.All(Mengen.Contains);
+        && (Mengen == null || other.Mengen == null
+          ? Mengen == other.Mengen
+          : Mengen.All(other.Mengen.Contains) && other.Mengen.All(Mengen.Contains));
     }
 
     public override bool Equals(object obj)
@@ -155,8 +156,8 @@ namespace Implementationen
         var hashCode = KeyAgru;
         hashCode = (hashCode*397) ^ KeyAaus.GetHashCode();
         hashCode = (hashCode*397) ^ KeyLief;
-        // The list contributes its reference hash, while Equals compares contents.
-        hashCode = (hashCode*397) ^ (Mengen != null ? Mengen.GetHashCode() : 0);
+        // The list contributes an order- and duplicate-independent hash of its contents, as Equals compares them as sets.
+        hashCode = (hashCode*397) ^ (Mengen != null ? Mengen.Distinct().Aggregate(0, (h, m) => h ^ (m != null ? m.GetHashCode() : 0)) : 0);
         return hashCode;
       }
     }
