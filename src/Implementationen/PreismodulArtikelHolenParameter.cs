@@ -64,7 +64,7 @@ namespace Implementationen
                    KeyPmak == other.KeyPmak && OhneBestandLaden.Equals(other.OhneBestandLaden) &&
                    ProfBis == other.ProfBis && ProfVon == other.ProfVon && string.Equals(TempTabName, other.TempTabName) &&
                    string.Equals(Where, other.Where) && ZeitraumBis.Equals(other.ZeitraumBis) &&
-                   ZeitraumVon.Equals(other.ZeitraumVon);
+                   ZeitraumVon.Equals(other.ZeitraumVon) && PmakVon.Equals(other.PmakVon) && PmakBis.Equals(other.PmakBis);
         }
 
         public override bool Equals(object obj)
@@ -103,6 +103,8 @@ namespace Implementationen
                 hashCode = (hashCode*397) ^ (Where != null ? Where.GetHashCode() : 0);
                 hashCode = (hashCode*397) ^ ZeitraumBis.GetHashCode();
                 hashCode = (hashCode*397) ^ ZeitraumVon.GetHashCode();
+                hashCode = (hashCode*397) ^ PmakVon.GetHashCode();
+                hashCode = (hashCode*397) ^ PmakBis.GetHashCode();
                 return hashCode;
             }
         }
