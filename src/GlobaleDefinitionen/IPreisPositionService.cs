@@ -9,6 +9,7 @@ namespace GlobaleDefinitionen
         /// <summary>
         /// abDatum limits the prices that are fetched; keyAgrus lets one call cover many items.
         /// </summary>
+        [OperationContract]
         List<PreisPosition> HoleArtikelpreiseFuer(ServerParameter parameter, List<int> keyAgrus, System.DateTime abDatum);
     }
 }

@@ -9,6 +9,7 @@ namespace GlobaleDefinitionen
         /// <summary>
         /// anschriftart selects which of the supplier's addresses is used.
         /// </summary>
+        [OperationContract]
         RetourenBelegkopf HoleLieferantenNachAnschriftart(ServerParameter serverParameter, int keyLief, short anschriftart);
     }
 }
