@@ -78,9 +78,8 @@ namespace GlobaleDefinitionen {
                 hashCode = (hashCode * 397) ^ (Bemerkung != null ? Bemerkung.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ AuftragErstellen.GetHashCode();
                 hashCode = (hashCode * 397) ^ InOffenenAuftragBuchen.GetHashCode();
-                // The hash uses the list's own GetHashCode rather than its contents, unlike
-                // Equals.
-                hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.GetHashCode() : 0);
+                // Hashes the number of positions, as Equals compares them by content.
+                hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.Count : 0);
                 return hashCode;
             }
         }

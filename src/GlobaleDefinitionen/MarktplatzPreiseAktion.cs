@@ -110,10 +110,8 @@ namespace GlobaleDefinitionen
 			unchecked
 			{
 				var hashCode = (Kopf != null ? Kopf.GetHashCode() : 0);
-				// This uses the list's reference hash, while Equals compares the rows' contents,
-				// so two equal campaigns with different list instances usually hash differently
-				// and must not be used as dictionary keys.
-				hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.GetHashCode() : 0);
+				// Hashes the number of rows, as Equals compares the rows by content.
+				hashCode = (hashCode * 397) ^ (Positionen != null ? Positionen.Count : 0);
 				hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
 				return hashCode;
 			}

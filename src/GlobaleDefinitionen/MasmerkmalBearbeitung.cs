@@ -93,9 +93,8 @@ namespace GlobaleDefinitionen
             // This block is not unchecked, so under a checked build the multiplications can throw
             // OverflowException instead of wrapping.
             var hashCode = Mandant.GetHashCode();
-            // Hashes the list reference while Equals compares the list by content, so two equal
-            // records with different list instances can get different hash codes.
-            hashCode = (hashCode*397) ^ (MasArtikelUebersichtListe != null ? MasArtikelUebersichtListe.GetHashCode() : 0);
+            // Hashes the number of entries, as Equals compares the list by content.
+            hashCode = (hashCode*397) ^ (MasArtikelUebersichtListe != null ? MasArtikelUebersichtListe.Count : 0);
             hashCode = (hashCode*397) ^ (Feldnamen != null ? Feldnamen.GetHashCode() : 0);
             hashCode = (hashCode*397) ^ (Info != null ? Info.GetHashCode() : 0);
             return hashCode;

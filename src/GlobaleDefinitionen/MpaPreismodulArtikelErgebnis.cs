@@ -129,8 +129,8 @@ namespace GlobaleDefinitionen
             {
                 var hashCode = Mandant.GetHashCode();
                 hashCode = (hashCode * 397) ^ (Fehler != null ? Fehler.GetHashCode() : 0);
-                // Hashes the list reference.
-                hashCode = (hashCode * 397) ^ (Daten != null ? Daten.GetHashCode() : 0);
+                // Hashes the number of rows, as Equals compares the rows by content.
+                hashCode = (hashCode * 397) ^ (Daten != null ? Daten.Count : 0);
                 // Paging is part of identity, so the same data on another page makes a different
                 // result.
                 hashCode = (hashCode * 397) ^ AktuelleSeitenzahl;

@@ -103,7 +103,7 @@ namespace GlobaleDefinitionen
             {
                 int hashCode = Mandant.GetHashCode();
                 hashCode = (hashCode*397) ^ (Fehler != null ? Fehler.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ (Daten != null ? Daten.GetHashCode() : 0);
+                hashCode = (hashCode*397) ^ (Daten != null ? Daten.Count : 0);
                 return hashCode;
             }
         }

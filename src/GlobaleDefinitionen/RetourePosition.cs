@@ -779,7 +779,7 @@ namespace GlobaleDefinitionen
 
         /// <summary>
         /// unchecked lets the multiply-and-xor chain wrap on overflow instead of throwing. Null
-        /// strings contribute 0. The size list adds its own GetHashCode.
+        /// strings contribute 0. The size list adds its number of entries.
         /// </summary>
         public override int GetHashCode()
         {
@@ -846,7 +846,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_adre_plzpofa != null ? _adre_plzpofa.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_adre_pofa_ort != null ? _adre_pofa_ort.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_Editor != null ? _Editor.GetHashCode() : 0);
-                hashCode = (hashCode * 397) ^ (_GroessenListe != null ? _GroessenListe.GetHashCode() : 0);
+                hashCode = (hashCode * 397) ^ (_GroessenListe != null ? _GroessenListe.Count : 0);
                 hashCode = (hashCode * 397) ^ OriginalwertKundeHatErsatz.GetHashCode();
                 return hashCode;
             }

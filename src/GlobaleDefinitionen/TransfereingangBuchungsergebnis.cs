@@ -45,12 +45,11 @@ namespace GlobaleDefinitionen
         }
 
         /// <summary>
-        /// The hash uses the collection's own GetHashCode, which is reference based, while Equals
-        /// compares contents with IstGleich. Replacing the collection instance changes the hash.
+        /// The hash uses the number of positions, as Equals compares contents with IstGleich.
         /// </summary>
         public override int GetHashCode()
         {
-            return ( Fehler != null ? Fehler.GetHashCode() : 0 ) * 397 ^ ( TrfsPositionen != null ? TrfsPositionen.GetHashCode() : 0 );
+            return ( Fehler != null ? Fehler.GetHashCode() : 0 ) * 397 ^ ( TrfsPositionen != null ? TrfsPositionen.Count : 0 );
         }
     }
 }

@@ -66,8 +66,7 @@ namespace ElvoNex.GlobaleDefinitionen {
 				return false;
 			if ( ReferenceEquals(this, other) )
 				return true;
-			// Lists are compared with IstGleich, while GetHashCode uses the collections' reference
-			// hash, so equal locations built from different list instances may hash differently.
+			// Lists are compared with IstGleich; GetHashCode uses their number of entries.
 			return string.Equals(LagerplatzKey, other.LagerplatzKey) &&
 			       Artikelliste.IstGleich(other.Artikelliste) &&
 			       Lieferscheinliste.IstGleich(other.Lieferscheinliste) && Mandant == other.Mandant;
@@ -86,8 +85,8 @@ namespace ElvoNex.GlobaleDefinitionen {
 		public override int GetHashCode() {
 			unchecked {
 				var hashCode = (LagerplatzKey != null ? LagerplatzKey.GetHashCode() : 0);
-				hashCode = (hashCode * 397) ^ (Artikelliste != null ? Artikelliste.GetHashCode() : 0);
-				hashCode = (hashCode * 397) ^ (Lieferscheinliste != null ? Lieferscheinliste.GetHashCode() : 0);
+				hashCode = (hashCode * 397) ^ (Artikelliste != null ? Artikelliste.Count : 0);
+				hashCode = (hashCode * 397) ^ (Lieferscheinliste != null ? Lieferscheinliste.Count : 0);
 				hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
 				return hashCode;
 			}

@@ -107,7 +107,7 @@ namespace ElvoNex.GlobaleDefinitionen
       {
         int hashCode = (_LieferscheinNr != null ? _LieferscheinNr.GetHashCode() : 0);
         hashCode = (hashCode * 397) ^ (Artikel != null ? Artikel.GetHashCode() : 0);
-        hashCode = (hashCode * 397) ^ (Mengen != null ? Mengen.GetHashCode() : 0);
+        hashCode = (hashCode * 397) ^ (Mengen != null ? Mengen.Count : 0);
         hashCode = (hashCode * 397) ^ (Bestellkonditionen != null ? Bestellkonditionen.GetHashCode() : 0);
         hashCode = (hashCode * 397) ^ Liefertermin.GetHashCode();
         hashCode = (hashCode * 397) ^ (DruckVorgabe != null ? DruckVorgabe.GetHashCode() : 0);
