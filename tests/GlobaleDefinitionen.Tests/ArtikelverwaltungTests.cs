@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
+using System.Threading.Tasks;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung;
 using ElvoNex.GlobaleDefinitionen.Artikelverwaltung.Helper;
 using GlobaleDefinitionen;
@@ -185,6 +186,9 @@ namespace GlobaleDefinitionen.Tests
             Assert.True(kalkulator.IstDieMengePassend);
             Assert.Equal(0m, kalkulator.DifferenzMinus);
             Assert.Equal(2m, kalkulator.DifferenzPlus);
+
+            Assert.True(Task.Run(() => kalkulator.KalkuliereFuer(10.5m)).Wait(5000));
+            Assert.Equal(1.5m, kalkulator.DifferenzPlus);
         }
 
         [Fact]
@@ -349,6 +353,10 @@ namespace GlobaleDefinitionen.Tests
 
             Assert.Equal("      3\r\n      5\r\n      1", position.SortimentDesAdv);
             Assert.Equal("A B\r\nx \r\nC D\r\n\r\n", position.KundenAnzeigeText);
+
+            var ohneTexte = new AnbPosition { SortimentGd = "1::2;;3" };
+            new AnbPositionSortimentErmittler().TrageSortimenteFuerEin(ohneTexte);
+            Assert.Equal(string.Empty, ohneTexte.KundenAnzeigeText);
         }
     }
 }

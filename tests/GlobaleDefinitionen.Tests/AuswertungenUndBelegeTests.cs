@@ -45,14 +45,16 @@ namespace GlobaleDefinitionen.Tests
             var abgang = Zeile(4, "B", -3);
             var zugang = Zeile(4, "B", 2);
             var ohneVorzeichen = Zeile(9, "B", 5);
+            var ohneMenge = Zeile(4, "B", 0);
 
-            ermittler.BearbeiteDaten(new List<WabeListenZeile> { abgang, zugang, ohneVorzeichen });
+            ermittler.BearbeiteDaten(new List<WabeListenZeile> { abgang, zugang, ohneVorzeichen, ohneMenge });
 
             Assert.Equal(R("DC_VG8Kurz"), abgang.uebe_kurz);
             Assert.Equal(R("DC_VG8"), abgang.uebe_bez);
             Assert.NotEqual("DC_VG8", abgang.uebe_bez);
             Assert.Equal(R("DC_VG7"), zugang.uebe_bez);
             Assert.Equal(R("DC_VG12"), ohneVorzeichen.uebe_bez);
+            Assert.Equal(R("DC_VG7"), ohneMenge.uebe_bez);
         }
 
         // Job 10: customer return letter.

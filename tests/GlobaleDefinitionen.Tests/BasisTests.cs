@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using ElvoNex.Implementationen.Artikelverwaltung.Buchungen;
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen;
 using Xunit;
@@ -52,6 +53,16 @@ namespace GlobaleDefinitionen.Tests
             fehler.AddRange(new FehlerObjekt("Text"));
             Assert.True(fehler.HatFehler());
             Assert.Equal(new FehlerObjekt("Text"), fehler);
+        }
+
+        [Fact]
+        public void GleicheInhalteFindenSichInHashmengen()
+        {
+            Assert.Contains(new RvwpKundenStatus { Status = 1, RvwpKeys = new List<int> { 4, 5 } },
+                new HashSet<RvwpKundenStatus> { new RvwpKundenStatus { Status = 1, RvwpKeys = new List<int> { 4, 5 } } });
+            Assert.Contains(new WabeGroesseMitZielfilialen { Groesse = "40", Zielfilialen = new List<int> { 2 } },
+                new HashSet<WabeGroesseMitZielfilialen> { new WabeGroesseMitZielfilialen { Groesse = "40", Zielfilialen = new List<int> { 2 } } });
+            Assert.NotEqual(new AnbAuftragsauswahlFilterParameter { Gtin = "4001" }, new AnbAuftragsauswahlFilterParameter { Gtin = "4002" });
         }
     }
 }

@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.IO;
+using System.Runtime.Serialization;
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen;
 using ViewModels.SL.Artikelverwaltung;
@@ -230,6 +232,10 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(20.0000m, position.Rabatte);
             Assert.Equal("38::2;;40@@39::1;;", position.SortimentOffen);
             Assert.Equal("38 - 39", position.MinUndMaxGroesse);
+
+            position.PropertyChanged += (s, e) => { var gelesen = position.SortimentOffen; };
+            position.Groessen = new List<AnbPositionGroesse> { new AnbPositionGroesse { PosRef = 1, Groesse = "41", Offen = 1 } };
+            Assert.Equal("41::1;;0", position.SortimentOffen);
         }
 
         [Fact]
@@ -479,6 +485,15 @@ namespace GlobaleDefinitionen.Tests
             Assert.False(erledigt.Ausgewaehlt);
             offen.Ausgewaehlt = false;
             Assert.False(auswahl.Ausgewaehlt);
+
+            var zweite = new AuswahlPosition { AuswahlStatus = true, Rueckgabedatum = DateTime.Now };
+            auswahl.Positionen = new ObservableCollection<AuswahlPosition> { offen, zweite };
+            auswahl.Ausgewaehlt = true;
+            auswahl.Ausgewaehlt = false;
+            Assert.False(offen.Ausgewaehlt || zweite.Ausgewaehlt || auswahl.Ausgewaehlt);
+
+            var leer = new Auswahl { Positionen = new ObservableCollection<AuswahlPosition>() };
+            Assert.Null(leer.Faellig);
         }
 
         [Fact]
@@ -491,6 +506,13 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal((short)5, details.BuchungsmengeMitZeroAlsNullWert);
             details.BuchungsmengeMitZeroAlsNullWert = null;
             Assert.Equal((short)0, details.BuchungsmengeMitZeroAlsNullWert);
+
+            details.BuchungsmengeMitZeroAlsNullWert = 4;
+            var serialisierer = new DataContractSerializer(typeof(LieferantenBestellungDetails));
+            var strom = new MemoryStream();
+            serialisierer.WriteObject(strom, details);
+            strom.Position = 0;
+            Assert.Equal((short)4, ((LieferantenBestellungDetails)serialisierer.ReadObject(strom)).Buchungsmenge);
         }
 
         #endregion
