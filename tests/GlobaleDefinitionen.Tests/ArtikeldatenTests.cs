@@ -14,7 +14,7 @@ namespace GlobaleDefinitionen.Tests
     {
         private static string Res(string key) => StaticsResourcen.Resourcen[key];
 
-        // ---- Job 1: article-number segments ----
+        // ---- Article-number segments ----
 
         [Fact]
         public void ArtikelnummerAusSegmenten()
@@ -53,7 +53,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(ArtikelNrBestandteilTyp.Saison, new ArtikelNrElementSaison().Typ);
         }
 
-        // ---- Job 2: article-number parts ----
+        // ---- Article-number parts ----
 
         private static Artikeldaten NeuerArtikel() => new ArtikelFactory { AktuellesDatum = () => new DateTime(2024, 1, 2) }.ErzeugeArtikel();
 
@@ -119,7 +119,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(("12", "Rot", "12 Rot"), (artikel.Ausfuehrung.aaus_farbe, artikel.Ausfuehrung.aaus_farbbez, artikel.FarbSucheAnzeigeText));
         }
 
-        // ---- Job 3: the article aggregate ----
+        // ---- The article aggregate ----
 
         [Fact]
         public void NeuerArtikelTraegtAnlagedatumUndIstInaktiv()
@@ -133,7 +133,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal((true, false, "", 0), (artikel.Attribute.attr_oss, artikel.Attribute.attr_zalando, artikel.Grunddaten.agru_anr, artikel.Preise.Count));
         }
 
-        // ---- Job 11: article validation ----
+        // ---- Article validation ----
 
         [Fact]
         public void ArtikeldatenPruefungMeldetFehlendeStammdatenUndGenutzteGroessenAusserhalbDesIndex()
@@ -269,7 +269,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.False(artikel.WurdeDerArtikelGeaendert());
         }
 
-        // ---- Job 4: barcodes ----
+        // ---- Barcodes ----
 
         private static Barcode Code(string code, short counter = 0, bool geaendert = false, int? keyLief = null)
             => new Barcode { Code = code, AeanCounter = counter, HatAenderungen = geaendert, AeanKeyLief = keyLief };
@@ -357,7 +357,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Empty(ermittler.Ermittle(new List<AeanAnzeige> { Ean(null, 1) }));
         }
 
-        // ---- Job 5: shop-window CSV export ----
+        // ---- Shop-window CSV export ----
 
         private static SchaufensterArtikelCsv[] LiesZurueck(string csv) => new FileHelperEngine<SchaufensterArtikelCsv>().ReadString(csv);
 

@@ -12,7 +12,7 @@ namespace GlobaleDefinitionen.Tests
 {
     public class ArtikelverwaltungTests
     {
-        // Job 1: article change detection.
+        // Article change detection.
         private static Artikeldaten _Artikel(string farbe, int tls)
         {
             return new Artikeldaten { Grunddaten = new Agru(), Ausfuehrung = new Aaus { aaus_farbe = farbe }, Attribute = new Attr { attr_tls = tls } };
@@ -50,7 +50,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Empty(vergleicher.Vergleiche(artikel, artikel.Grunddaten, artikel.Ausfuehrung, artikel.Attribute));
         }
 
-        // Job 2: booking-process selection.
+        // Booking-process selection.
         [Fact]
         public void VorgaengeFuerNosmAuswaehlen()
         {
@@ -85,7 +85,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.True(vorgaenge[VorgangAuswahl.Umsatz].IstAktiv);
         }
 
-        // Job 3: size grid.
+        // Size grid.
         [Fact]
         public void GroessengitterSummenSpaltenUndEditierbareZellen()
         {
@@ -168,7 +168,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.False(pruefer.IstDieZelleEditierbar(abesGg, 5));
         }
 
-        // Job 4: packing-unit check.
+        // Packing-unit check.
         [Fact]
         public void VpeKalkulatorPrueftDieMengeGegenDieVerpackungseinheiten()
         {
@@ -214,7 +214,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.True(kalkulator.IstDieMengePassend);
         }
 
-        // Job 5: NOS checks.
+        // NOS checks.
         [Fact]
         public void NosMengenPrueferErkenntVertauschteGrenzen()
         {
@@ -235,7 +235,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(0m, pruefer.LiefereWertGroesser0(3, null));
         }
 
-        // Job 6: discount and procurement costs over goods-receipt positions.
+        // Discount and procurement costs over goods-receipt positions.
         private static AnbPosition _Position(params AnbPositionGroesse[] groessen)
         {
             var position = new AnbPosition { Groessen = groessen.ToList() };
@@ -292,7 +292,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.NotNull(verteiler.AufgeteilteListe);
         }
 
-        // Job 7: assortment strings.
+        // Assortment strings.
         [Fact]
         public void SortimentsstringWirdErstelltUndZerlegt()
         {
@@ -318,7 +318,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(string.Empty, new SortimentsstringErsteller().Erstelle(new List<IBuchungsPosition>()));
         }
 
-        // Job 8: size texts of goods-receipt positions.
+        // Size texts of goods-receipt positions.
         [Fact]
         public void AnbPositionSortimentErmittlerSchreibtDieGroessentexteUntereinander()
         {

@@ -36,7 +36,7 @@ namespace GlobaleDefinitionen.Tests
         private static TfLsArtikelGroessen Groesse(int menge, int offen, byte posRef = 3) =>
             new TfLsArtikelGroessen { Groesse = "40", PosRef = posRef, Menge = menge, MengeOffen = offen };
 
-        // Job 9: report labels of stock movements.
+        // Report labels of stock movements.
         [Fact]
         public void WabeVorgangsErmittlerBeschriftetBewegungen()
         {
@@ -57,7 +57,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(R("DC_VG7"), ohneMenge.uebe_bez);
         }
 
-        // Job 10: customer return letter.
+        // Customer return letter.
         [Fact]
         public void KundenanschreibenErhaeltAdresseUndAufgeloesteTexte()
         {
@@ -79,7 +79,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.Null(daten.MandantenAnschrift);
         }
 
-        // Job 11: label assignment validation.
+        // Label assignment validation.
         [Fact]
         public void EtikettZuordnungOhneArtikelbarcodeUndFilialeIstUngueltig()
         {
@@ -94,7 +94,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.NotEqual("Die_Filiale_ist_nicht_angegeben", validator.Fehler.Fehlermeldungen[1].Fehlermeldung);
         }
 
-        // Job 12: validity and totals of the logistics data classes.
+        // Validity and totals of the logistics data classes.
         [Fact]
         public void LieferscheinSummiertGroessenUndIstGueltig()
         {
@@ -109,7 +109,7 @@ namespace GlobaleDefinitionen.Tests
             Assert.False(new LagerplatzZuordnung { Fehler = new FehlerObjekt() }.HatFehler());
         }
 
-        // Issue 6: document texts of supplier returns and order letters.
+        // Document texts of supplier returns and order letters.
         [Fact]
         public void RetourenUndBestellbriefFuellenPlatzhalterUndAdressen()
         {

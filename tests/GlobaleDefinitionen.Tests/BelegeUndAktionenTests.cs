@@ -25,10 +25,10 @@ namespace GlobaleDefinitionen.Tests
             return new RetourePosition { Status = ElementStatus.Unveraendert };
         }
 
-        #region Job 7: Retouren
+        #region Retouren
 
         [Fact]
-        public void Job7_RetourePositionLeitetPreiseAbUndBerechnetDenRetourenwert()
+        public void RetourePositionLeitetPreiseAbUndBerechnetDenRetourenwert()
         {
             var position = NeueRetoure();
             position.rvwp_retourenart = 1;
@@ -136,10 +136,10 @@ namespace GlobaleDefinitionen.Tests
 
         #endregion
 
-        #region Job 8: Preisaktionen
+        #region Preisaktionen
 
         [Fact]
-        public void Job8_PmakOhneTaeglichSchneidetUhrzeitAbUndSperrtNachAbschluss()
+        public void PmakOhneTaeglichSchneidetUhrzeitAbUndSperrtNachAbschluss()
         {
             var morgen = DateTime.Today.AddDays(1);
             var pmak = new Pmak { Status = ElementStatus.Neu, pmak_von = morgen.AddHours(8), pmak_bis = morgen.AddDays(5).AddHours(18) };
@@ -209,10 +209,10 @@ namespace GlobaleDefinitionen.Tests
 
         #endregion
 
-        #region Job 9: Summen
+        #region Summen
 
         [Fact]
-        public void Job9_AnbPositionSummiertGroessenUndBautSortimentstexte()
+        public void AnbPositionSummiertGroessenUndBautSortimentstexte()
         {
             var position = new AnbPosition
             {
@@ -309,10 +309,10 @@ namespace GlobaleDefinitionen.Tests
 
         #endregion
 
-        #region Job 10: Etikettengroessen
+        #region Etikettengroessen
 
         [Fact]
-        public void Job10_EtikettengroessenJeRegion()
+        public void EtikettengroessenJeRegion()
         {
             var groessen = new Etikettengroessen();
             groessen.SetzeEtikettenWert("UK", "8");
@@ -343,10 +343,10 @@ namespace GlobaleDefinitionen.Tests
 
         #endregion
 
-        #region Job 11 and records: validators
+        #region Validators
 
         [Fact]
-        public void Job11_PreisPositionPrueftErstTeileDannEkUndVk()
+        public void PreisPositionPrueftErstTeileDannEkUndVk()
         {
             var pruefung = new PreisPositionPruefung();
             Assert.Equal(new FehlerObjekt(Res("Der_Ek_darf_nicht_null_sein")), pruefung.FuehrePruefungenDurch(new PreisPosition { Vk = new Arvk() }, string.Empty));
@@ -419,10 +419,10 @@ namespace GlobaleDefinitionen.Tests
 
         #endregion
 
-        #region Job 12: kleine Entitaetsregeln
+        #region kleine Entitaetsregeln
 
         [Fact]
-        public void Job12_BestellArtikelNimmtLieferantenVorHerstellerVorVereinsnummer()
+        public void BestellArtikelNimmtLieferantenVorHerstellerVorVereinsnummer()
         {
             var artikel = new BestellArtikel
             {

@@ -36,7 +36,6 @@ namespace GlobaleDefinitionen.Tests
             return string.Join(" ", controller.PreisListe.Select(p => p.Vk.arvk_key_fili + "/" + p.Vk.arvk_pos_ref));
         }
 
-        // Job 1
         [Fact]
         public void PreispositionRechnetBeiJederEingabeNach()
         {
@@ -69,7 +68,6 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(220m, pp.Ek.arek_ek_lief);
         }
 
-        // Job 2
         [Fact]
         public void PreismatrixUebernimmtGroesseInAlleFilialenUndLoeschtSieWieder()
         {
@@ -98,7 +96,6 @@ namespace GlobaleDefinitionen.Tests
             Assert.NotSame(a, controller.PreisListe[0]);
         }
 
-        // Job 3
         [Fact]
         public void KalkulationSucherFindetDieRegelDesLieferantenUndDerWarengruppe()
         {
@@ -122,7 +119,6 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal(2.0m, sucher.SucheVkKalkulationenFuer(1000, 60).Kalkulation);
         }
 
-        // Job 4
         [Fact]
         public void RabatteUndEkNettoWerdenBerechnet()
         {
@@ -157,7 +153,6 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal("Skonto", new RabattWandler().Wandle<Rabf>(new List<Prap> { prap }, "L").Single().rabf_bez);
         }
 
-        // Job 5
         [Fact]
         public void ArtikelWirdZumListenArtikel()
         {
