@@ -73,7 +73,7 @@ namespace GlobaleDefinitionen
 
 		public static bool operator !=(NosmArtikelErgebnis left, NosmArtikelErgebnis right)
 		{
-			return !(ReferenceEquals(left, right) || (!ReferenceEquals(left, null) && left.Equals(right)));
+			return !(left == right);
 		}
 		#endregion
 	}
