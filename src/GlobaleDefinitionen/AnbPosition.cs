@@ -4,6 +4,7 @@ using System.Globalization;
 using System.Linq;
 using System.Runtime.Serialization;
 using GlobaleDefinitionen.Artikelverwaltung;
+using GlobaleDefinitionen.Extensions;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen
@@ -1023,7 +1024,7 @@ namespace GlobaleDefinitionen
                 hashCode = (hashCode * 397) ^ (_Paketnummer != null ? _Paketnummer.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ (_Waehrung != null ? _Waehrung.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _DesAdvStatus.GetHashCode();
-                hashCode = (hashCode * 397) ^ (_Groessen != null ? _Groessen.Distinct().Aggregate(0, (h, g) => h ^ (g != null ? g.GetHashCode() : 0)) : 0);
+                hashCode = (hashCode * 397) ^ _Groessen.InhaltsHashCode();
                 hashCode = (hashCode * 397) ^ _RechnungsDatum.GetHashCode();
                 hashCode = (hashCode * 397) ^ (_MinUndMaxGroesse != null ? _MinUndMaxGroesse.GetHashCode() : 0);
                 hashCode = (hashCode * 397) ^ _KeyVert.GetHashCode();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using GlobaleDefinitionen.Extensions;
 
 namespace GlobaleDefinitionen
 {
@@ -86,31 +87,13 @@ namespace GlobaleDefinitionen
             unchecked
             {
                 var hashCode = (Kopf != null ? Kopf.GetHashCode() : 0);
-                hashCode = (hashCode*397) ^ _ListenHash(Positionen);
-                hashCode = (hashCode*397) ^ _ListenHash(Groessen);
-                hashCode = (hashCode*397) ^ _ListenHash(Sortimente);
+                hashCode = (hashCode*397) ^ Positionen.InhaltsHashCode();
+                hashCode = (hashCode*397) ^ Groessen.InhaltsHashCode();
+                hashCode = (hashCode*397) ^ Sortimente.InhaltsHashCode();
                 hashCode = (hashCode*397) ^ KeyFiliUnverteilteDispo;
                 hashCode = (hashCode*397) ^ IstAuftragsSplitting.GetHashCode();
                 hashCode = (hashCode*397) ^ (LieferantenAuftragsNr != null ? LieferantenAuftragsNr.GetHashCode() : 0);
                 return hashCode;
-            }
-        }
-
-        private static int _ListenHash<T>(IList<T> liste)
-        {
-            if (liste == null)
-            {
-                return 0;
-            }
-
-            unchecked
-            {
-                var hash = 0;
-                foreach (var element in liste.Distinct())
-                {
-                    hash += element != null ? element.GetHashCode() : 0;
-                }
-                return hash;
             }
         }
 

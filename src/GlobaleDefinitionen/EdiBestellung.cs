@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Collections.ObjectModel;
 using System;
+using GlobaleDefinitionen.Extensions;
 using GlobaleDefinitionen.Interfaces;
 
 namespace GlobaleDefinitionen
@@ -318,7 +319,7 @@ namespace GlobaleDefinitionen
             if (Positionen == null)
                 return 0;
             // The hash combines the distinct positions independent of order, matching Equals.
-            return Positionen.Distinct().Aggregate(0, (h, p) => h ^ (p == null ? 0 : p.GetHashCode()));
+            return Positionen.InhaltsHashCode();
         }
 
         public static bool operator ==(EdiBestellung left, EdiBestellung right)

@@ -42,11 +42,7 @@ namespace GlobaleDefinitionen
         {
             unchecked
             {
-                int keysHash = 0;
-                if (RvwpKeys != null)
-                    foreach (var key in new HashSet<int>(RvwpKeys))
-                        keysHash ^= key;
-                return (Status * 397) ^ keysHash;
+                return (Status * 397) ^ RvwpKeys.InhaltsHashCode();
             }
         }
 

@@ -172,7 +172,7 @@ namespace Implementationen
         hashCode = (hashCode * 397) ^ _KeyWpar.GetHashCode();
         hashCode = (hashCode * 397) ^ KeyDadk;
         // The list is hashed by its distinct contents, independent of order.
-        hashCode = (hashCode * 397) ^ (KeyDadpListe != null ? KeyDadpListe.Distinct().Aggregate(0, (h, k) => h ^ k) : 0);
+        hashCode = (hashCode * 397) ^ GlobaleDefinitionen.Extensions.ListExtensions.InhaltsHashCode(KeyDadpListe);
         hashCode = (hashCode * 397) ^ KeyAgru;
         hashCode = (hashCode * 397) ^ Mandant.GetHashCode();
         return hashCode;

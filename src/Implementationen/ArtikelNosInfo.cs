@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
+using GlobaleDefinitionen.Extensions;
 
 namespace Implementationen
 {
@@ -157,7 +158,7 @@ namespace Implementationen
         hashCode = (hashCode*397) ^ KeyAaus.GetHashCode();
         hashCode = (hashCode*397) ^ KeyLief;
         // The list contributes an order- and duplicate-independent hash of its contents, as Equals compares them as sets.
-        hashCode = (hashCode*397) ^ (Mengen != null ? Mengen.Distinct().Aggregate(0, (h, m) => h ^ (m != null ? m.GetHashCode() : 0)) : 0);
+        hashCode = (hashCode*397) ^ Mengen.InhaltsHashCode();
         return hashCode;
       }
     }

@@ -78,23 +78,10 @@ namespace ElvoNex.GlobaleDefinitionen
                 var hashCode = (int) Reportsart;
                 hashCode = (hashCode*397) ^ (int) Druckart;
                 hashCode = (hashCode*397) ^ Vorschau.GetHashCode();
-                hashCode = (hashCode*397) ^ (Retouren != null ? RetourenHashCode(Retouren) : 0);
+                hashCode = (hashCode*397) ^ Retouren.InhaltsHashCode();
                 hashCode = (hashCode*397) ^ (ReportPfad != null ? ReportPfad.GetHashCode() : 0);
                 return hashCode;
             }
-        }
-
-        private static int RetourenHashCode(IList<int> retouren)
-        {
-            var hash = 0;
-            foreach (var retoure in new HashSet<int>(retouren))
-            {
-                unchecked
-                {
-                    hash += retoure.GetHashCode();
-                }
-            }
-            return hash;
         }
     }
 }

@@ -20,6 +20,15 @@ namespace GlobaleDefinitionen.Extensions
         }
 
         /// <summary>
+        /// Combines the hashes of the distinct elements, independent of their order; 0 for a null
+        /// list. Lists that hold the same elements hash alike.
+        /// </summary>
+        public static int InhaltsHashCode<T>(this IEnumerable<T> liste)
+        {
+            return liste == null ? 0 : liste.Distinct().Aggregate(0, (hash, element) => hash ^ (element == null ? 0 : element.GetHashCode()));
+        }
+
+        /// <summary>
         /// False for a null or empty list.
         /// </summary>
         public static bool HatElemente<T>(this IEnumerable<T> liste)

@@ -66,7 +66,7 @@ namespace ElvoNex.Implementationen.Artikelverwaltung.Buchungen
     {
       unchecked
       {
-        return ((Groesse != null ? Groesse.GetHashCode() : 0) * 397) ^ (Zielfilialen != null ? Zielfilialen.Distinct().Aggregate(0, (h, f) => h ^ f.GetHashCode()) : 0);
+        return ((Groesse != null ? Groesse.GetHashCode() : 0) * 397) ^ Zielfilialen.InhaltsHashCode();
       }
     }
   }
