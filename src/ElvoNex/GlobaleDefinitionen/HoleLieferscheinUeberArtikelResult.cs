@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Runtime.Serialization;
 
 namespace ElvoNex.GlobaleDefinitionen
 {
@@ -6,14 +7,18 @@ namespace ElvoNex.GlobaleDefinitionen
     /// Result of looking up delivery notes by article. Built only through the three factory
     /// methods, and each status fills at most one result list.
     /// </summary>
+    [DataContract]
     public class HoleLieferscheinUeberArtikelResult
     {
         private HoleLieferscheinUeberArtikelResult()
         {
         }
 
+        [DataMember]
         public RequestStatus Status { get; private set; }
+        [DataMember]
         public IEnumerable<TfLieferschein> OkResult { get; private set; }
+        [DataMember]
         public IEnumerable<EpArtikel> AmbigousResult { get; private set; }
 
         /// <summary>
