@@ -6,93 +6,93 @@ using GlobaleDefinitionen.Interfaces;
 namespace GlobaleDefinitionen
 {
     /// <summary>
-    /// Every property carries IgnoreDataMember, so none of them, Mandant aside, is written by a
-    /// DataContract serializer; the row has to be filled and read in the same process.
+    /// One row of the promotion article list report; every property but Mandant is sent with the
+    /// report.
     /// </summary>
     [DataContract]
     public class PmaArtikellisteReportPosition : AbbildungBasis, IAbbildung
     {
 
 
-    [IgnoreDataMember]
+    [DataMember]
     public int KeyAgru { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public byte KeyAaus { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public byte PosRef { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string ArtikelNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int IdentNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string LiefArtikelNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Modell { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Bemerkung { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int LieferantenNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Lieferant { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int FilialNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Filiale { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string GroesseVon { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string GroesseBis { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public decimal AlterPreis { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public decimal NeuerPreis { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int Menge { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int FilialMenge { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int GruppierungsMenge { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Farbe { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string FarbBez { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Weite { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string WeiteBez { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Handelmarke { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string HandelmarkeBez { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Erlebnis { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string ErlebnisBez { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public byte Saison { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string SaisonBez { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Warengruppe { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string WarengruppeKurz { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public int LaufendeNr { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Sprache { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Bildname { get; set; }
     /// <summary>
     /// Raw image bytes; the array is handed out as it is, so a change through the getter changes
     /// the row.
     /// </summary>
-    [IgnoreDataMember]
+    [DataMember]
     public Byte[] Bild { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Sortiment { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Sortiment2 { get; set; }
-    [IgnoreDataMember]
+    [DataMember]
     public string Sortiment3 { get; set; }
 
         /// <summary>
@@ -119,8 +119,7 @@ namespace GlobaleDefinitionen
             get { throw new NotSupportedException(); }
         }
         /// <summary>
-        /// Mandant has no IgnoreDataMember, so it is the only property a DataContract serializer
-        /// would write.
+        /// Mandant carries no DataMember, so on a DataContract type it is not serialized.
         /// </summary>
         public byte Mandant { get; set; }
     }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
+using System.Linq;
 using System.Runtime.Serialization;
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen;
@@ -393,6 +394,8 @@ namespace GlobaleDefinitionen.Tests
         {
             var bkop = new Bkop { bkop_beig = "B", bkop_key_saison = 1, bkop_bestellt = new DateTime(2024, 1, 1), bkop_key_lief = 4 };
             Assert.Equal(Res("Die_Auftragsnummer_darf_nicht_leer_sein"), bkop.Error);
+            Assert.Equal(Res("Die_Auftragsnummer_darf_nicht_leer_sein"), bkop["bkop_auftragsnr"]);
+            Assert.Equal(string.Empty, bkop["bkop_beig"]);
             bkop.bkop_auftragsnr = "A1";
             Assert.Equal(string.Empty, bkop.Error);
         }
@@ -513,6 +516,18 @@ namespace GlobaleDefinitionen.Tests
             serialisierer.WriteObject(strom, details);
             strom.Position = 0;
             Assert.Equal((short)4, ((LieferantenBestellungDetails)serialisierer.ReadObject(strom)).Buchungsmenge);
+        }
+
+        [Fact]
+        public void PmaArtikellisteReport_PositionenUeberstehenDieSerialisierung()
+        {
+            var report = new PmaArtikellisteReport { Positionen = new List<PmaArtikellisteReportPosition> { new PmaArtikellisteReportPosition { ArtikelNr = "4711", NeuerPreis = 49.95m, Menge = 3 } } };
+            var serialisierer = new DataContractSerializer(typeof(PmaArtikellisteReport));
+            var strom = new MemoryStream();
+            serialisierer.WriteObject(strom, report);
+            strom.Position = 0;
+            var position = ((PmaArtikellisteReport)serialisierer.ReadObject(strom)).Positionen.Single();
+            Assert.Equal(("4711", 49.95m, 3), (position.ArtikelNr, position.NeuerPreis, position.Menge));
         }
 
         #endregion
