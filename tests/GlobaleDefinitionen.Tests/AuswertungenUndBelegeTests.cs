@@ -113,17 +113,9 @@ namespace GlobaleDefinitionen.Tests
         [Fact]
         public void LieferscheinSucheUeberArtikelUeberstehtDieSerialisierung()
         {
-            var serialisierer = new System.Runtime.Serialization.DataContractSerializer(typeof(HoleLieferscheinUeberArtikelResult));
-            Func<HoleLieferscheinUeberArtikelResult, HoleLieferscheinUeberArtikelResult> senden = ergebnis =>
-            {
-                var strom = new System.IO.MemoryStream();
-                serialisierer.WriteObject(strom, ergebnis);
-                strom.Position = 0;
-                return (HoleLieferscheinUeberArtikelResult)serialisierer.ReadObject(strom);
-            };
-            var ok = senden(HoleLieferscheinUeberArtikelResult.Ok(new[] { new TfLieferschein { LieferscheinNr = "L1", Artikel = LsArtikel(Groesse(2, 1)) } }));
+            var ok = Serialisierung.HinUndZurueck(HoleLieferscheinUeberArtikelResult.Ok(new[] { new TfLieferschein { LieferscheinNr = "L1", Artikel = LsArtikel(Groesse(2, 1)) } }));
             Assert.Equal((RequestStatus.Ok, "L1"), (ok.Status, ok.OkResult.Single().LieferscheinNr));
-            var mehrdeutig = senden(HoleLieferscheinUeberArtikelResult.Ambigous(new[] { new EpArtikel { Artikelnummer = "4711" } }));
+            var mehrdeutig = Serialisierung.HinUndZurueck(HoleLieferscheinUeberArtikelResult.Ambigous(new[] { new EpArtikel { Artikelnummer = "4711" } }));
             Assert.Equal((RequestStatus.Ambigous, "4711"), (mehrdeutig.Status, mehrdeutig.AmbigousResult.Single().Artikelnummer));
         }
 

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
-using System.IO;
 using System.Linq;
-using System.Runtime.Serialization;
 using ElvoNex.Resourcen;
 using GlobaleDefinitionen;
 using ViewModels.SL.Artikelverwaltung;
@@ -511,22 +509,14 @@ namespace GlobaleDefinitionen.Tests
             Assert.Equal((short)0, details.BuchungsmengeMitZeroAlsNullWert);
 
             details.BuchungsmengeMitZeroAlsNullWert = 4;
-            var serialisierer = new DataContractSerializer(typeof(LieferantenBestellungDetails));
-            var strom = new MemoryStream();
-            serialisierer.WriteObject(strom, details);
-            strom.Position = 0;
-            Assert.Equal((short)4, ((LieferantenBestellungDetails)serialisierer.ReadObject(strom)).Buchungsmenge);
+            Assert.Equal((short)4, Serialisierung.HinUndZurueck(details).Buchungsmenge);
         }
 
         [Fact]
         public void PmaArtikellisteReport_PositionenUeberstehenDieSerialisierung()
         {
             var report = new PmaArtikellisteReport { Positionen = new List<PmaArtikellisteReportPosition> { new PmaArtikellisteReportPosition { ArtikelNr = "4711", NeuerPreis = 49.95m, Menge = 3 } } };
-            var serialisierer = new DataContractSerializer(typeof(PmaArtikellisteReport));
-            var strom = new MemoryStream();
-            serialisierer.WriteObject(strom, report);
-            strom.Position = 0;
-            var position = ((PmaArtikellisteReport)serialisierer.ReadObject(strom)).Positionen.Single();
+            var position = Serialisierung.HinUndZurueck(report).Positionen.Single();
             Assert.Equal(("4711", 49.95m, 3), (position.ArtikelNr, position.NeuerPreis, position.Menge));
         }
 
